@@ -1,0 +1,39 @@
+// Test helper: starts the player as a fresh process would, on a PlayerPrefs file made for the test,
+// and runs typed commands through the player's own command code.
+using System;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+public static class Game
+{
+	static StringWriter output;
+
+	// prefs: lines of the PlayerPrefs file, "KEY int VALUE" or "KEY string VALUE".
+	public static void Start(params string[] prefs)
+	{
+		foreach (Type t in typeof(Player).Assembly.GetTypes())
+			if (!t.IsGenericTypeDefinition && t.TypeInitializer != null) t.TypeInitializer.Invoke(null, null);
+		string path = Path.GetTempFileName();
+		File.WriteAllLines(path, prefs);
+		Environment.SetEnvironmentVariable("PLAYERPREFS", path);
+		output = new StringWriter();
+		Console.SetOut(output);
+		Player.Start();
+	}
+
+	// Runs the commands and returns what they printed; a script error fails the test.
+	public static string Do(params string[] lines)
+	{
+		int from = output.GetStringBuilder().Length;
+		foreach (string line in lines) Player.Command(line);
+		string printed = output.ToString().Substring(from);
+		Assert.DoesNotContain("error:", printed);
+		return printed;
+	}
+
+	public static GameObject Find(string path) { return Player.Find(path); }
+	public static int Int(string key) { return PlayerPrefs.GetInt(key); }
+}
