@@ -129,12 +129,12 @@ public static class Player
 		if (words.Length > 2)
 		{
 			GameButtonManager gbm = go.GetComponent<GameButtonManager>();
-			int number;
+			int number = 0;
 			bool hasInt = words.Length > 3 && int.TryParse(words[3], out number);
 			gbm.functionName = words[2];
-			gbm.intArgument = hasInt ? int.Parse(words[3]) : 0;
-			gbm.strArgument = words.Length > (hasInt ? 4 : 3) ? words[hasInt ? 4 : 3] : "";
-			gbm.arrFlg = hasInt && words.Length > 4;
+			if (hasInt) gbm.intArgument = number;
+			if (words.Length > (hasInt ? 4 : 3)) gbm.strArgument = words[hasInt ? 4 : 3];
+			if (hasInt && words.Length > 4) gbm.arrFlg = true;
 		}
 		BoxCollider collider = (BoxCollider)go.FindComponent(typeof(BoxCollider));
 		if (!go.activeInHierarchy) Console.WriteLine("click " + words[1] + ": inactive, the tap does not reach it");

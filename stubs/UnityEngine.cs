@@ -78,6 +78,9 @@ namespace UnityEngine
 		{
 			Component c = (Component)Activator.CreateInstance(type);
 			c.gameObject = this;
+			// As a scene or prefab holds it, a public string field is empty, never null.
+			foreach (FieldInfo f in type.GetFields(BindingFlags.Instance | BindingFlags.Public))
+				if (f.FieldType == typeof(string) && f.GetValue(c) == null) f.SetValue(c, "");
 			components.Add(c);
 			return c;
 		}
