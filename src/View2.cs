@@ -987,6 +987,7 @@ public class View2 : ViewObj2
             Destroy (goZmItemWoodBox);
             commentCler();
             gbmFooterZmOutBtn.functionName = "zoomEndClick";
+            gbmFooterZmOutBtn.strArgument = "Desk";
             break;
             case "Match":
             goZmBg2.SetActive(false);
@@ -994,6 +995,7 @@ public class View2 : ViewObj2
             Destroy (goZmItemMatch);
             commentCler();
             gbmFooterZmOutBtn.functionName = "zoomEndClick";
+            gbmFooterZmOutBtn.strArgument = "Desk";
             break;
             case "Memo":
             goZmBg2.SetActive(false);
@@ -1001,6 +1003,7 @@ public class View2 : ViewObj2
             Destroy (goZmItemMemo);
             commentCler();
             gbmFooterZmOutBtn.functionName = "zoomEndClick";
+            gbmFooterZmOutBtn.strArgument = "Desk";
             break;
             case "MatchBox":
             goZmBg2.SetActive(false);
@@ -1008,6 +1011,7 @@ public class View2 : ViewObj2
             Destroy (goZmItemMatchBox);
             commentCler();
             gbmFooterZmOutBtn.functionName = "zoomEndClick";
+            gbmFooterZmOutBtn.strArgument = "FirePlace";
             break;
             case "RightCatEye":
             goZmBg2.SetActive(false);
@@ -1015,6 +1019,7 @@ public class View2 : ViewObj2
             Destroy (goZmItemRightCatEye);
             commentCler();
             gbmFooterZmOutBtn.functionName = "zoomEndClick";
+            gbmFooterZmOutBtn.strArgument = "FirePlace";
             break;
             case "LeftCatEye":
             goZmBg2.SetActive(false);
