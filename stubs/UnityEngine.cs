@@ -552,7 +552,7 @@ namespace UnityEngine
 			foreach (Object o in destroyQueue.ToList())
 			{
 				GameObject go = o as GameObject;
-				if (go == null)
+				if ((object)go == null)
 				{
 					Component c = (Component)o;
 					c.gameObject.components.Remove(c);
