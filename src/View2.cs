@@ -232,6 +232,7 @@ public class View2 : ViewObj2
                 case "Wall":
                 uisText.spriteName = "TextBase_word08";
                 faceChange(1);
+                gbmTextTap.functionName = "commentCler";
                 break;
                 case "Chara_Text06_1":
                 goCatOnText.SetActive(true);
@@ -843,9 +844,8 @@ public class View2 : ViewObj2
     {
         audio.PlayOneShot(bgmFlame);
         iTouchNo++;
-        // The counter runs 1 to 6 and then resets to 0 on the seventh tap. Example: taps 1 to 6 go
-        // to cases 1 to 6, and tap 7 gives iTouchNo 0, which matches no case.
-        if(iTouchNo > 6){iTouchNo = 0;}
+        // The counter runs 1 to 6 and then starts again, so tap 7 goes to case 1.
+        if(iTouchNo > 6){iTouchNo = 1;}
         Debug.Log("iTouchNo: "+iTouchNo);
         switch(iTouchNo){
             case 1:
