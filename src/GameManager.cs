@@ -1324,7 +1324,7 @@ public class GameManager : GameManagerObj
 				}
 			}
 			// ステチェが違った場合
-			if (PlayerPrefs.GetInt("iGimmickNo49") != 1 || PlayerPrefs.GetInt("iGimmickNo49") != 2 || PlayerPrefs.GetInt("iGimmickNo49") != 3) {
+			if (PlayerPrefs.GetInt("iGimmickNo49") != 2) {
 				goZmItemStepLadder.GetComponent<BoxCollider>().enabled	= true;
 				uisText.spriteName	= "TextItem_stepladder";
 				goTextTap.SetActive(false);
