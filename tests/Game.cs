@@ -1,7 +1,11 @@
 // Test helper: starts the player as a fresh process would, on a PlayerPrefs file made for the test,
 // and runs typed commands through the player's own command code.
 using System;
+using System.Collections;
+using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
+using System.Runtime.CompilerServices;
 using UnityEngine;
 using Xunit;
 
@@ -10,12 +14,25 @@ using Xunit;
 public static class Game
 {
 	static StringWriter output;
+	static Dictionary<FieldInfo, object> initial;
 
 	// prefs: lines of the PlayerPrefs file, "KEY int VALUE" or "KEY string VALUE".
 	public static void Start(params string[] prefs)
 	{
-		foreach (Type t in typeof(Player).Assembly.GetTypes())
-			if (!t.IsGenericTypeDefinition && t.TypeInitializer != null) t.TypeInitializer.Invoke(null, null);
+		if (initial == null)
+		{
+			initial = new Dictionary<FieldInfo, object>();
+			foreach (Type t in typeof(Player).Assembly.GetTypes())
+			{
+				if (t.IsGenericTypeDefinition) continue;
+				RuntimeHelpers.RunClassConstructor(t.TypeHandle);
+				foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+					if (!f.IsLiteral && !f.IsInitOnly) initial[f] = f.GetValue(null);
+			}
+		}
+		// Static fields back to their values at the process's start; collections start empty.
+		foreach (KeyValuePair<FieldInfo, object> p in initial)
+			p.Key.SetValue(null, p.Value is ICollection ? Activator.CreateInstance(p.Value.GetType()) : p.Value);
 		string path = Path.GetTempFileName();
 		File.WriteAllLines(path, prefs);
 		Environment.SetEnvironmentVariable("PLAYERPREFS", path);
