@@ -40,6 +40,7 @@ public class View4 : ViewObj4 {
 		if (PlayerPrefs.GetInt("iNowViewNo") == 10) {
 			footerViewChangeClick(10);
 		}
+		soundViewFlg = true;
 	}
 
 
@@ -117,6 +118,7 @@ public class View4 : ViewObj4 {
 	/// </summary>
 	void commentCler(){
 		charTextReset();
+		gbmTextTap.arrFlg = false;
 		goMadhatter.SetActive(false);
 		goRabbit.SetActive(false);
 
@@ -595,8 +597,7 @@ public class View4 : ViewObj4 {
 			bItemChoiceWhiteRoseFlg = false;
 			Destroy(goIconWhiteRose);
 			StartCoroutine(WaitForRose());
-		}
-		if (PlayerPrefs.GetInt("iGimmickNo46") == 2 && PlayerPrefs.GetInt("iGimmickNo48") == 0) {
+		} else if (PlayerPrefs.GetInt("iGimmickNo46") == 2 && PlayerPrefs.GetInt("iGimmickNo48") == 0) {
 			StartCoroutine(WaitForRose());
 		}
 	}
@@ -1114,6 +1115,7 @@ public class View4 : ViewObj4 {
 		if (bItemChoiceBinFlg) {
 			if (PlayerPrefs.GetInt("iGimmickNo39") != 1) {
 				PlayerPrefs.SetInt("iGimmickNo39",1);
+				goIconBin.transform.FindChild("Img").gameObject.GetComponent<UISprite>().spriteName = "itemIcon_binWater";
 				audio.PlayOneShot(bgmWater1);
 				
 				zoomDoubleStartClick(new string[]{"0","Bin"});
