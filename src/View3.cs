@@ -294,7 +294,6 @@ public class View3 : ViewObj3
         if (correctLastFlg1 && correctLastFlg2 && correctLastFlg3 && correctLastFlg4) {
             GameinfoScript.bCountDownFlg = false;
             goCountDown.SetActive(false);
-            PlayerPrefs.SetInt("iGalleryNo08", 1);
             goHoushi.SetActive(false);
             StartCoroutine(WaitForLastWhiteOut());
         }
@@ -557,6 +556,7 @@ public class View3 : ViewObj3
     void zmObjAllNoneActive()
     {
         goPanelZoom.SetActive(false);
+        goZmGalleryKing.SetActive(false);
         bIsZoom = false;
         destroyAllZmItem();
     }
