@@ -423,6 +423,8 @@ public class View1 : ViewObj1
             {
                 this.uisText.spriteName = "TextBase_word02";
                 this.goTextTap.SetActive(true);
+                this.gbmTextTap.functionName = "commentClerFooterChange";
+                this.gbmTextTap.strArgument = "BothNone";
                 this.faceChange(1);
             }
         }
@@ -502,6 +504,8 @@ public class View1 : ViewObj1
                 this.audio.PlayOneShot(this.bgmWood);
                 this.uisText.spriteName = "TextBase_word01";
                 this.goTextTap.SetActive(true);
+                this.gbmTextTap.functionName = "commentClerFooterChange";
+                this.gbmTextTap.strArgument = "BothNone";
                 this.faceChange(1);
             }
         }
@@ -532,6 +536,8 @@ public class View1 : ViewObj1
                 this.audio.PlayOneShot(this.bgmWood);
                 this.uisText.spriteName = "TextBase_word01";
                 this.goTextTap.SetActive(true);
+                this.gbmTextTap.functionName = "commentClerFooterChange";
+                this.gbmTextTap.strArgument = "BothNone";
                 this.faceChange(1);
             }
         }
@@ -1312,6 +1318,8 @@ public class View1 : ViewObj1
             case "Hammer":
                 this.goZmBg2.SetActive(true);
                 this.goZmItemBase.SetActive(true);
+                // baseZoomStartClick has already made an untappable hammer; it is replaced.
+                Destroy(this.goZmItemHammer);
                 this.goZmItemHammer = Instantiate(Resources.Load("Prefabs/ZmItems/Item_ZmHammer")) as GameObject;
                 base.instantZmItemStateChange(this.goZmItemHammer);
                 this.goZmItemHammer.GetComponent<BoxCollider>().enabled = true;
@@ -1351,6 +1359,8 @@ public class View1 : ViewObj1
                     this.goZmBg2.SetActive(false);
                     this.uisText.spriteName = "TextBase_word03";
                     this.goTextTap.SetActive(true);
+                    this.gbmTextTap.functionName = "commentClerFooterChange";
+                    this.gbmTextTap.strArgument = "BothNone";
                     this.faceChange(5);
                     return;
                 }
