@@ -994,9 +994,8 @@ public class View6 : ViewObj6 {
 
 	protected void inputDoorColor(string[] argumentArr)
 	{
-		// Once the lock is solved (state 1), input is ignored. Only the value 1 blocks input;
-		// state 2 does not.
-		if ( PlayerPrefs.GetInt("iGimmickNo58") == 1) {
+		// Once the lock is solved (state 1, or 2 after the tart is eaten), input is ignored.
+		if ( PlayerPrefs.GetInt("iGimmickNo58") != 0) {
 			return;
 		}
 
