@@ -785,6 +785,7 @@ public class View2 : ViewObj2
             case "Brush":
             goZmBg2.SetActive(true);
             goZmItemBase.SetActive(true);
+            Destroy (goZmItemBrush);
             goZmItemBrush = Instantiate(Resources.Load("Prefabs/ZmItems/Item_ZmBrush")) as GameObject;
             instantZmItemStateChange(goZmItemBrush);
             goZmItemBrush.GetComponent<BoxCollider>().enabled = true;

@@ -93,6 +93,17 @@ public class Room2Tests
 	}
 
 	[Fact]
+	public void RoseKeyOpensTheGrayDrawerForTheBrush()
+	{
+		Continue("iNowViewNo int 6", "iGimmickNo12 int 1", "iGimmickNo45 int 3", "Item_No3 string KeyRose");
+		Game.Do("click " + Room + "Desk zoomStartClick 6 Desk", "click " + Icon + "IconKeyRose(Clone) itemChoiceOn",
+			"click " + Zm + "Bg2_ZmDesk/Gray openDesk Gray", "wait 1.3", "click " + Zm + "Bg2_ZmDesk/GrayOpen/Brush zoomDoubleStartClick 0 Brush",
+			"click " + ZmItem + "Item_ZmBrush(Clone) itemGet Brush");
+		Assert.Equal(new[] { 2, 1 }, new[] { 45, 50 }.Select(n => Game.Int("iGimmickNo" + n)));
+		Assert.Equal("Brush", PlayerPrefs.GetString("Item_No3"));
+	}
+
+	[Fact]
 	public void BackingOutOfItemCloseUpsReturnsToTheirZoom()
 	{
 		Continue("iNowViewNo int 6", "iGimmickNo12 int 1", "iGimmickNo15 int 1", "iGimmickNo20 int 1", "iGimmickNo22 int 1", "iGimmickNo23 int 1");
