@@ -117,6 +117,11 @@ public class Room2Tests
 		Game.Do("click " + Out);
 		Assert.False(On(Zm));
 		Assert.True(On(Room + "WoodBox"));
+		Game.Do("click " + Out, "click " + House + "Farm zoomStartClick 5 Farm", "click " + Zm + "Bg2_ZmFarm/Carrot/Defo carrotTouch",
+			"click " + Zm + "Bg2_ZmFarm/Carrot/Empty zoomDoubleStartClick 0 CarrotHole",
+			"click " + Zm + "Bg2_ZmFarm/Hole/KeyInHole zoomDoubleStartClick 0 KeyBrown", "click " + Out, "click " + Out, "click " + Out);
+		Assert.False(On(Zm));
+		Assert.Equal(0, Game.Int("iGimmickNo13"));
 	}
 
 	[Fact]
