@@ -51,7 +51,8 @@ public class Room1Tests
 		Assert.True(On("Panel/View1/Bg1_3_Left"));
 		Assert.Equal(0, Game.Int("ToHeartDoor"));
 
-		Continue("iGimmickNo1 int 1", "iNowViewNo int 2");
+		// A continue wins over a pending heart-door return.
+		Continue("iGimmickNo1 int 1", "iNowViewNo int 2", "ToHeartDoor int 1");
 		Assert.True(On("Panel/View1/Bg1_2_Right"));
 		Assert.False(On("Panel/View1/Bg1_1_Center"));
 	}
