@@ -4,18 +4,10 @@ using Xunit;
 
 public class EndingTests
 {
-	static string Sprite(string path) { return Game.Find(path).GetComponent<UISprite>().spriteName; }
-
-	static void Continue(params string[] prefs)
-	{
-		Game.Start(prefs);
-		Game.Do("click Panel/Buttons/Continue pushButton continue", "wait 1.2");
-	}
-
 	// The true ending, with its card already held, leads to the gallery.
 	static void ToGallery(params string[] cards)
 	{
-		Continue(new[] { "iGimmickNo1 int 1", "iTrueEnd int 1", "iGalleryNo08 int 1" }.Concat(cards).ToArray());
+		Game.Continue(new[] { "iGimmickNo1 int 1", "iTrueEnd int 1", "iGalleryNo08 int 1" }.Concat(cards).ToArray());
 		Game.Do("wait 2.3", "click Panel/TextTap nextTap", "wait 2.3", "click Panel/TextTap nextTap", "wait 2.3",
 			"click Panel/TextTap nextTap", "wait 2.3", "click Panel/TextTap nextTap", "click Panel/Buttons/Gallery toGallery");
 	}
@@ -23,22 +15,22 @@ public class EndingTests
 	[Fact]
 	public void CountdownRunsAcrossRoomsToTheBadEnding()
 	{
-		Continue("iGimmickNo1 int 1", "iNowViewNo int 2", "iGimmickNo58 int 1");
+		Game.Continue("iGimmickNo1 int 1", "iNowViewNo int 2", "iGimmickNo58 int 1");
 		Game.Do("click Panel/View1/Bg1_2_Right/Table zoomStartClick 1 Table", "click Panel/goZmTable/Tart eatTart", "wait 0.5",
 			"click Panel/goZmTable/Tart eatTart", "wait 0.5", "click Panel/goZmTable/Tart eatTart", "wait 9.7");
 		Assert.True(GameinfoScript.bCountDownFlg);
 		Game.Do("wait 10.5");
-		Assert.Equal("numberCD20", Sprite("Panel/Header/CountDown"));
+		Assert.Equal("numberCD20", Game.Sprite("Panel/Header/CountDown"));
 		Assert.Equal(20, GameinfoScript.CountNo);
 
 		Game.Do("click Panel/Footer/FooterBtn zoomEndClick", "click Panel/Footer/FooterLeftBtn footerViewChangeClick",
 			"click Panel/View1/Bg1_1_Center/DoorRabbit footerViewChangeClick 4", "wait 0.4");
 		Assert.Equal("MainScene2", Player.root.name);
-		Assert.Equal("numberCD" + GameinfoScript.CountNo, Sprite("Panel/Header/CountDown"));
+		Assert.Equal("numberCD" + GameinfoScript.CountNo, Game.Sprite("Panel/Header/CountDown"));
 		Assert.Equal(20, GameinfoScript.CountNo);
 
 		Game.Do("wait 20.5");
-		Assert.Equal("numberCD0", Sprite("Panel/Header/CountDown"));
+		Assert.Equal("numberCD0", Game.Sprite("Panel/Header/CountDown"));
 		Assert.False(GameinfoScript.bGbMngFlg);
 		Game.Do("wait 1");
 		Assert.Equal(1, Game.Int("iBadEnd"));
@@ -50,7 +42,7 @@ public class EndingTests
 	[Fact]
 	public void BadEndingRecordsItselfAndTheTitleContinuesPastIt()
 	{
-		Continue("iGimmickNo1 int 1", "iBadEnd int 1", "iNowViewNo int 9");
+		Game.Continue("iGimmickNo1 int 1", "iBadEnd int 1", "iNowViewNo int 9");
 		Assert.Equal("BadEndScene", Player.root.name);
 		Assert.Equal(2, Game.Int("iBadEnd"));
 		Assert.Equal(1, Game.Int("iGalleryNo07"));
@@ -64,17 +56,17 @@ public class EndingTests
 	[Fact]
 	public void TrueEndingPagesThenCardThenButtons()
 	{
-		Continue("iGimmickNo1 int 1", "iTrueEnd int 1");
+		Game.Continue("iGimmickNo1 int 1", "iTrueEnd int 1");
 		Assert.Contains("does not reach", Game.Do("click Panel/TextTap nextTap"));
 		Game.Do("wait 2.3", "click Panel/TextTap nextTap", "wait 2.3", "click Panel/TextTap nextTap", "wait 2.3",
 			"click Panel/TextTap nextTap", "wait 2.3", "click Panel/TextTap nextTap");
-		Assert.Equal("common_ED4", Sprite("Panel/Text"));
+		Assert.Equal("common_ED4", Game.Sprite("Panel/Text"));
 		Assert.True(Game.Find("Panel/Zoom").activeSelf);
 
 		Game.Do("click Panel/Zoom zoomOutCard");
 		Assert.Equal(1, Game.Int("iGalleryNo08"));
 		Assert.Equal(2, Game.Int("iTrueEnd"));
-		Assert.Equal("common_ED5", Sprite("Panel/Text"));
+		Assert.Equal("common_ED5", Game.Sprite("Panel/Text"));
 		Assert.Contains("showWall", Game.Do("click Panel/Buttons/More moreAppMove"));
 		Assert.Contains("scene GalleryScene", Game.Do("click Panel/Buttons/Gallery toGallery"));
 	}
@@ -82,10 +74,10 @@ public class EndingTests
 	[Fact]
 	public void UraEndingSkipsAHeldCard()
 	{
-		Continue("iGimmickNo1 int 1", "iUraEnd int 1", "iGalleryNo09 int 1");
+		Game.Continue("iGimmickNo1 int 1", "iUraEnd int 1", "iGalleryNo09 int 1");
 		Game.Do("wait 2.3");
 		for (int i = 0; i < 6; i++) Game.Do("click Panel/TextTap nextTap", "wait 2.3");
-		Assert.Equal("common_UraEnd7", Sprite("Panel/Text"));
+		Assert.Equal("common_UraEnd7", Game.Sprite("Panel/Text"));
 		Game.Do("click Panel/TextTap nextTap");
 		Assert.False(Game.Find("Panel/Zoom").activeSelf);
 		Assert.True(Game.Find("Panel/LastText").activeSelf);
@@ -119,9 +111,9 @@ public class EndingTests
 		Assert.False(Game.Find("Panel/Lock/Photo10_Lock").activeSelf);
 
 		Game.Do("click Panel/Talk2 talkTouch 2");
-		Assert.Equal("GalleryRabbit_text01", Sprite("Panel/TextAreaOpen/TextBase/Text"));
+		Assert.Equal("GalleryRabbit_text01", Game.Sprite("Panel/TextAreaOpen/TextBase/Text"));
 		for (int i = 2; i <= 11; i++) Game.Do("click Panel/TextAreaOpen/TextBase/TapButton");
-		Assert.Equal("GalleryRabbit_text11", Sprite("Panel/TextAreaOpen/TextBase/Text"));
+		Assert.Equal("GalleryRabbit_text11", Game.Sprite("Panel/TextAreaOpen/TextBase/Text"));
 		Assert.True(Game.Find("Panel/TextAreaOpen/TextBase").activeSelf);
 		Game.Do("click Panel/TextAreaOpen/TextBase/TapButton");
 		Assert.False(Game.Find("Panel/TextAreaOpen/TextBase").activeSelf);

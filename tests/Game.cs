@@ -51,6 +51,15 @@ public static class Game
 		return printed;
 	}
 
+	// Starts on the save and presses Continue on the title.
+	public static void Continue(params string[] prefs)
+	{
+		Start(prefs);
+		Do("click Panel/Buttons/Continue pushButton continue", "wait 1.2");
+	}
+
 	public static GameObject Find(string path) { return Player.Find(path); }
+	public static bool On(string path) { return Find(path).activeInHierarchy; }
+	public static string Sprite(string path) { return Find(path).GetComponent<UISprite>().spriteName; }
 	public static int Int(string key) { return PlayerPrefs.GetInt(key); }
 }

@@ -3,15 +3,7 @@ using Xunit;
 
 public class Room1Tests
 {
-	static bool On(string path) { return Game.Find(path).activeInHierarchy; }
-	static string Sprite(string path) { return Game.Find(path).GetComponent<UISprite>().spriteName; }
 	static string Item(int slot) { return PlayerPrefs.GetString("Item_No" + slot); }
-
-	static void Continue(params string[] prefs)
-	{
-		Game.Start(prefs);
-		Game.Do("click Panel/Buttons/Continue pushButton continue", "wait 1.2");
-	}
 
 	// The rabbit door is done and the cloth and driver are spent in room 4.
 	static readonly string[] Room1Done = { "iGimmickNo1 int 2", "iGimmickNo2 int 1", "iGimmickNo3 int 2",
@@ -20,7 +12,7 @@ public class Room1Tests
 
 	static void ContinueAfterRoom1(params string[] more)
 	{
-		Continue(System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Concat(Room1Done, more)));
+		Game.Continue(System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Concat(Room1Done, more)));
 	}
 
 	static void NewGame()
@@ -38,23 +30,23 @@ public class Room1Tests
 		for (int i = 0; i < 4; i++) Game.Do("click Panel/TextTap nextTap", "wait 2.3");
 		Game.Do("click Panel/TextTap nextTap", "wait 0.5", "click Panel/Footer/FooterRightBtn footerViewChangeClick");
 		Assert.Equal("MainScene1", Player.root.name);
-		Assert.True(On("Panel/View1/Bg1_1_Center"));
-		Assert.False(On("Panel/View1/Bg1_2_Right"));
+		Assert.True(Game.On("Panel/View1/Bg1_1_Center"));
+		Assert.False(Game.On("Panel/View1/Bg1_2_Right"));
 		Assert.DoesNotContain("HelpPanel", Game.Do("show Panel"));
 		Game.Do("wait 2.6");
-		Assert.True(On("Panel/HelpPanel(Clone)"));
+		Assert.True(Game.On("Panel/HelpPanel(Clone)"));
 		Assert.True(GameinfoScript.bGbMngFlg);
 
 		// Back through the heart door from room 5: view 3, once.
-		Continue("iGimmickNo1 int 1", "iNowViewNo int 11");
+		Game.Continue("iGimmickNo1 int 1", "iNowViewNo int 11");
 		Game.Do("click Panel/Footer/FooterBtn footerViewChangeClick", "wait 0.4");
-		Assert.True(On("Panel/View1/Bg1_3_Left"));
+		Assert.True(Game.On("Panel/View1/Bg1_3_Left"));
 		Assert.Equal(0, Game.Int("ToHeartDoor"));
 
 		// A continue wins over a pending heart-door return.
-		Continue("iGimmickNo1 int 1", "iNowViewNo int 2", "ToHeartDoor int 1");
-		Assert.True(On("Panel/View1/Bg1_2_Right"));
-		Assert.False(On("Panel/View1/Bg1_1_Center"));
+		Game.Continue("iGimmickNo1 int 1", "iNowViewNo int 2", "ToHeartDoor int 1");
+		Assert.True(Game.On("Panel/View1/Bg1_2_Right"));
+		Assert.False(Game.On("Panel/View1/Bg1_1_Center"));
 	}
 
 	[Fact]
@@ -150,57 +142,57 @@ public class Room1Tests
 		Assert.False(GameinfoScript.bCountDownFlg);
 		Game.Do("wait 9.5");
 		Assert.True(GameinfoScript.bCountDownFlg);
-		Assert.True(On("Panel/Header/CountDown"));
-		Assert.False(On("Panel/Header/Hint"));
+		Assert.True(Game.On("Panel/Header/CountDown"));
+		Assert.False(Game.On("Panel/Header/Hint"));
 	}
 
 	// Refusals show a hint; the hint's tap brings back only the arrows that belong to the view.
 	[Fact]
 	public void RefusalHintsRestoreOnlyTheViewsArrows()
 	{
-		Continue("iGimmickNo1 int 1", "Item_No1 string KeyBlue", "iNowViewNo int 1");
+		Game.Continue("iGimmickNo1 int 1", "Item_No1 string KeyBlue", "iNowViewNo int 1");
 		Game.Do("click Panel/View1/Bg1_1_Center/RabbitDoor openRabbitDoor");
-		Assert.Equal("TextBase_word01", Sprite("Panel/TextAreaOpen/TextBase/Text"));
-		Assert.False(On("Panel/Footer/FooterRightBtn"));
+		Assert.Equal("TextBase_word01", Game.Sprite("Panel/TextAreaOpen/TextBase/Text"));
+		Assert.False(Game.On("Panel/Footer/FooterRightBtn"));
 		Game.Do("click Panel/TextAreaOpen/TextBase/TapButton");
-		Assert.True(On("Panel/Footer/FooterRightBtn") && On("Panel/Footer/FooterLeftBtn"));
+		Assert.True(Game.On("Panel/Footer/FooterRightBtn") && Game.On("Panel/Footer/FooterLeftBtn"));
 
 		Game.Do("click Panel/View1/Bg1_1_Center/RightCartain zoomStartClick 1 RightCartain",
 			"click Panel/goZmRightCartainScrew screwRemove right");
-		Assert.Equal("TextBase_word02", Sprite("Panel/TextAreaOpen/TextBase/Text"));
+		Assert.Equal("TextBase_word02", Game.Sprite("Panel/TextAreaOpen/TextBase/Text"));
 		Game.Do("click Panel/TextAreaOpen/TextBase/TapButton");
-		Assert.False(On("Panel/Footer/FooterRightBtn") || On("Panel/Footer/FooterLeftBtn"));
+		Assert.False(Game.On("Panel/Footer/FooterRightBtn") || Game.On("Panel/Footer/FooterLeftBtn"));
 		Game.Do("click Panel/Footer/FooterBtn", "click Panel/View1/Bg1_1_Center/RabbitDoor openRabbitDoor",
 			"click Panel/TextAreaOpen/TextBase/TapButton", "click Panel/View1/Bg1_1_Center/RightCartain zoomStartClick 1 RightCartain",
 			"click Panel/goZmRightCartainInZm zoomDoubleStartClick 1 ClothBarFix");
-		Assert.Equal("TextBase_word03", Sprite("Panel/TextAreaOpen/TextBase/Text"));
+		Assert.Equal("TextBase_word03", Game.Sprite("Panel/TextAreaOpen/TextBase/Text"));
 		Game.Do("click Panel/TextAreaOpen/TextBase/TapButton");
-		Assert.False(On("Panel/Footer/FooterRightBtn") || On("Panel/Footer/FooterLeftBtn"));
+		Assert.False(Game.On("Panel/Footer/FooterRightBtn") || Game.On("Panel/Footer/FooterLeftBtn"));
 		Assert.Equal(0, Game.Int("iGimmickNo5") + Game.Int("iGimmickNo6"));
 
 		Game.Do("click Panel/Footer/FooterBtn", "click Panel/Footer/FooterRightBtn footerViewChangeClick",
 			"click Panel/View1/Bg1_2_Right/Shelf zoomStartClick 1 Shelf", "click Panel/goZmBlueTouch shelfOpen blue",
 			"click Panel/TextAreaOpen/TextBase/TapButton");
-		Assert.False(On("Panel/Footer/FooterLeftBtn"));
+		Assert.False(Game.On("Panel/Footer/FooterLeftBtn"));
 		Assert.Equal("0 KeyBlue", Game.Int("iGimmickNo2") + " " + Item(1));
 
 		Game.Do("click Panel/Footer/FooterBtn", "click Panel/Footer/FooterLeftBtn footerViewChangeClick",
 			"click Panel/Footer/FooterLeftBtn footerViewChangeClick", "click Panel/View1/Bg1_3_Left/HeartDoor openHeartDoor",
 			"click Panel/TextAreaOpen/TextBase/TapButton");
-		Assert.True(On("Panel/Footer/FooterRightBtn"));
-		Assert.False(On("Panel/Footer/FooterLeftBtn"));
+		Assert.True(Game.On("Panel/Footer/FooterRightBtn"));
+		Assert.False(Game.On("Panel/Footer/FooterLeftBtn"));
 	}
 
 	[Fact]
 	public void BoxDialWrapsOpensOnlyOn1213AndStaysOpen()
 	{
-		Continue("iGimmickNo1 int 2", "iGimmickNo2 int 1", "iGimmickNo3 int 1", "iGimmickNo4 int 1", "iGimmickNo5 int 1",
+		Game.Continue("iGimmickNo1 int 2", "iGimmickNo2 int 1", "iGimmickNo3 int 1", "iGimmickNo4 int 1", "iGimmickNo5 int 1",
 			"iGimmickNo6 int 1", "iGimmickNo7 int 2", "iGimmickNo8 int 1", "Item_No1 string Driver",
 			"Item_No2 string ClothBar", "Item_No3 string BoxClose", "iNowViewNo int 2");
 		string dial = "click Panel/Zoom/ZmItem/Item_ZmBoxZoom(Clone)/Number/";
 		Game.Do("click Panel/ItemIcon/IconBoxClose(Clone) itemChoiceOn", "click Panel/ItemIcon/IconBoxClose(Clone)",
 			"click Panel/Zoom/ZmItem/Item_ZmBoxClose(Clone)", dial + "4 inputNumberBox 4 down");
-		Assert.Equal("NumberPurple9", Sprite("Panel/Zoom/ZmItem/Item_ZmBoxZoom(Clone)/Number/4"));
+		Assert.Equal("NumberPurple9", Game.Sprite("Panel/Zoom/ZmItem/Item_ZmBoxZoom(Clone)/Number/4"));
 		for (int i = 0; i < 6; i++) Game.Do(dial + "4");
 		Game.Do(dial + "1 inputNumberBox 1 up", dial + "2 inputNumberBox 2 up", dial + "2", dial + "2 inputNumberBox 2 down");
 		Assert.Equal(0, Game.Int("iGimmickNo9"));
@@ -209,7 +201,7 @@ public class Room1Tests
 
 		Game.Do("click Panel/Footer/FooterBtn", "click Panel/ItemIcon/IconBoxClose(Clone)",
 			"click Panel/ItemIcon/IconBoxClose(Clone)");
-		Assert.True(On("Panel/Zoom/ZmItem/Item_ZmBoxOpen(Clone)/Item_ZmRabbitKeyInBox"));
+		Assert.True(Game.On("Panel/Zoom/ZmItem/Item_ZmBoxOpen(Clone)/Item_ZmRabbitKeyInBox"));
 	}
 
 	[Fact]
@@ -218,7 +210,7 @@ public class Room1Tests
 		ContinueAfterRoom1("iGimmickNo36 int 2", "iGimmickNo37 int 1", "iGimmickNo38 int 1", "iGimmickNo44 int 1",
 			"Item_No1 string Hammer", "iNowViewNo int 3");
 		Game.Do("click Panel/View1/Bg1_3_Left/Tile zoomStartClick 1 Tile", "click Panel/goZmTileCoverBase/TileCover comment 1 Tile");
-		Assert.Equal("TextBase_word06", Sprite("Panel/TextAreaOpen/TextBase/Text"));
+		Assert.Equal("TextBase_word06", Game.Sprite("Panel/TextAreaOpen/TextBase/Text"));
 		Game.Do("click Panel/TextAreaOpen/TextBase/TapButton", "click Panel/ItemIcon/IconHammer(Clone) itemChoiceOn",
 			"click Panel/goZmTileCoverBase/TileCover comment 1 Tile", "wait 2.1");
 		Assert.Equal("1 2 ", Game.Int("iGimmickNo40") + " " + Game.Int("iGimmickNo37") + " " + Item(1));

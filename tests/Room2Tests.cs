@@ -14,10 +14,8 @@ public class Room2Tests
 
 	static void Continue(params string[] prefs)
 	{
-		Game.Start(Held.Concat(prefs).ToArray());
-		Game.Do("click Panel/Buttons/Continue pushButton continue", "wait 1.2");
+		Game.Continue(Held.Concat(prefs).ToArray());
 	}
-	static bool On(string path) { return Game.Find(path).activeInHierarchy; }
 	static string Text() { return Game.Find("Panel/TextAreaOpen/TextBase/Text").GetComponent<UISprite>().spriteName; }
 
 	[Fact]
@@ -25,16 +23,16 @@ public class Room2Tests
 	{
 		Continue("iNowViewNo int 1");
 		Assert.Contains("scene MainScene2", Game.Do("click Panel/Door footerViewChangeClick 4", "wait 0.4"));
-		Assert.True(On(Road));
+		Assert.True(Game.On(Road));
 		Assert.Equal(4, Game.Int("iNowViewNo"));
 		Game.Do("click Panel/Footer/FooterRightBtn footerViewChangeClick", "click Panel/Footer/FooterLeftBtn footerViewChangeClick");
-		Assert.True(On(Road));
+		Assert.True(Game.On(Road));
 		Assert.Contains("scene MainScene1", Game.Do("click " + Out, "wait 0.4"));
 
 		Continue("iNowViewNo int 6", "iGimmickNo12 int 1");
-		Assert.True(On(Room));
+		Assert.True(Game.On(Room));
 		Game.Do("click " + Out);
-		Assert.True(On(House));
+		Assert.True(Game.On(House));
 	}
 
 	[Fact]
@@ -50,7 +48,7 @@ public class Room2Tests
 		Assert.Equal(1, Game.Int("iGimmickNo12"));
 		Assert.Equal("TextBase_word05", Text());
 		Game.Do("click " + Out, "click " + House + "Door zoomStartClick 5 DoorHouse");
-		Assert.True(On(Room));
+		Assert.True(Game.On(Room));
 		Assert.Equal(6, Game.Int("iNowViewNo"));
 	}
 
@@ -76,18 +74,18 @@ public class Room2Tests
 			"click " + ZmItem + "Item_ZmMatchBox(Clone)/Item_ZmMatchBoxClose openMatchBox close", "click " + Out,
 			"click " + Room + "FirePlace zoomStartClick 6 FirePlace", "click " + Icon + "IconMatch(Clone)", "click " + Zm + "Bg2_ZmFirePlace/Fire fireTouch",
 			"click " + Icon + "IconWoodBox(Clone)", "click " + Zm + "Bg2_ZmFirePlace/Fire woodBoxInFire", "click " + Out);
-		Assert.True(On(Room + "Fire"));
+		Assert.True(Game.On(Room + "Fire"));
 		// The fire burns out when the room is entered again; the right eye lies in the ashes.
 		Game.Do("click " + Out, "click " + House + "Door zoomStartClick 5 DoorHouse");
 		Assert.Equal(1, Game.Int("iGimmickNo23"));
-		Assert.False(On(Room + "Fire"));
+		Assert.False(Game.On(Room + "Fire"));
 		Game.Do("click " + Room + "FirePlace zoomStartClick 6 FirePlace", "click " + Zm + "Bg2_ZmFirePlace/EyeRight zoomDoubleStartClick 0 RightCatEye",
 			"click " + ZmItem + "Item_ZmEyeRight(Clone) itemGet RightCatEye", "click " + Out, "click " + Room + "Wall zoomStartClick 6 Wall");
 		foreach (string t in new[] { "UpLeft", "DownRight", "UpRight", "DownLeft", "UpRight", "DownLeft" })
 			Game.Do("click " + Zm + "Bg2_ZmWall/Flame/Close/" + t + " touchFlam " + t);
 		Game.Do("click " + Zm + "Bg2_ZmWall/EyeLeft zoomDoubleStartClick 0 LeftCatEye", "click " + ZmItem + "Item_ZmEyeLeft(Clone) itemGet LeftCatEye");
 		Assert.Equal(new[] { 1, 2, 2, 2, 2, 1, 1, 1, 1 }, new[] { 19, 18, 17, 14, 16, 22, 21, 25, 24 }.Select(n => Game.Int("iGimmickNo" + n)));
-		Assert.True(On(Zm + "Bg2_ZmWall/Flame/Open"));
+		Assert.True(Game.On(Zm + "Bg2_ZmWall/Flame/Open"));
 		Assert.Equal(new[] { "Driver", "ClothBar", "RightCatEye", "LeftCatEye", "", "" },
 			Enumerable.Range(1, 6).Select(i => PlayerPrefs.GetString("Item_No" + i)));
 	}
@@ -113,14 +111,14 @@ public class Room2Tests
 			"click " + Room + "Desk zoomStartClick 6 Desk", "click " + Zm + "Bg2_ZmDesk/WoodBox zoomDoubleStartClick 0 WoodBox", "click " + Out,
 			"click " + Zm + "Bg2_ZmDesk/Brown openDesk Brown", "click " + Zm + "Bg2_ZmDesk/BrownOpen/Memo zoomDoubleStartClick 0 Memo", "click " + Out,
 			"click " + Zm + "Bg2_ZmDesk/BrownOpen/Match zoomDoubleStartClick 0 Match", "click " + Out);
-		Assert.True(On(Zm + "Bg2_ZmDesk/BrownOpen/Match"));
+		Assert.True(Game.On(Zm + "Bg2_ZmDesk/BrownOpen/Match"));
 		Game.Do("click " + Out);
-		Assert.False(On(Zm));
-		Assert.True(On(Room + "WoodBox"));
+		Assert.False(Game.On(Zm));
+		Assert.True(Game.On(Room + "WoodBox"));
 		Game.Do("click " + Out, "click " + House + "Farm zoomStartClick 5 Farm", "click " + Zm + "Bg2_ZmFarm/Carrot/Defo carrotTouch",
 			"click " + Zm + "Bg2_ZmFarm/Carrot/Empty zoomDoubleStartClick 0 CarrotHole",
 			"click " + Zm + "Bg2_ZmFarm/Hole/KeyInHole zoomDoubleStartClick 0 KeyBrown", "click " + Out, "click " + Out, "click " + Out);
-		Assert.False(On(Zm));
+		Assert.False(Game.On(Zm));
 		Assert.Equal(0, Game.Int("iGimmickNo13"));
 	}
 
@@ -137,7 +135,7 @@ public class Room2Tests
 		}
 		Assert.Equal(1, Game.Int("iGimmickNo25"));
 		Assert.Equal(2, Game.Int("iGimmickNo16"));
-		Assert.True(On(Zm + "Bg2_ZmWall/EyeLeft"));
+		Assert.True(Game.On(Zm + "Bg2_ZmWall/EyeLeft"));
 	}
 
 	[Fact]
@@ -148,11 +146,11 @@ public class Room2Tests
 			"click " + Icon + "IconEyeLeft(Clone) itemChoiceOn", "click " + Zm + "Bg2_ZmCat/ZmCatBase setEye", "wait 3");
 		Assert.Equal("Chara_Text01", Text());
 		Game.Do("click " + Tap, "click " + Tap, "click " + Out, "wait 2");
-		Assert.False(On(Road + "Wall"));
+		Assert.False(Game.On(Road + "Wall"));
 		Assert.Equal("Chara_Text04", Text());
 		Game.Do("click " + Tap, "click " + Tap, "click " + Tap);
 		Assert.Equal(new[] { 1, 1, 1, 2, 2 }, new[] { 26, 27, 28, 21, 24 }.Select(n => Game.Int("iGimmickNo" + n)));
-		Assert.True(On("Panel/Footer/FooterRightBtn"));
+		Assert.True(Game.On("Panel/Footer/FooterRightBtn"));
 		Assert.Contains("scene MainScene3", Game.Do("click " + Road + "Forest footerViewChangeClick 7", "wait 0.4"));
 	}
 
@@ -161,7 +159,7 @@ public class Room2Tests
 	{
 		Continue("iNowViewNo int 4", "iGimmickNo26 int 1", "iGimmickNo27 int 1");
 		Game.Do("click " + Road + "Cat zoomStartClick 4 Cat", "wait 3", "click " + Tap, "click " + Out, "click " + Road + "Wall comment 4 Wall", "click " + Tap);
-		Assert.False(On("Panel/TextAreaOpen/TextBase"));
+		Assert.False(Game.On("Panel/TextAreaOpen/TextBase"));
 		Assert.Contains("scene MainScene1", Game.Do("click " + Out, "wait 0.4"));
 	}
 
@@ -169,7 +167,7 @@ public class Room2Tests
 	public void AfterTheTalkTheCatChatsAndTheForestLeadsToRoom4UntilTheKeyIsTurned()
 	{
 		Continue("iNowViewNo int 4", "iGimmickNo28 int 1", "iGimmickNo60 int 1");
-		Assert.False(On(Road + "Wall"));
+		Assert.False(Game.On(Road + "Wall"));
 		Game.Do("click " + Road + "Cat zoomStartClick 4 Cat", "click " + Tap, "click " + Tap, "click " + Tap);
 		Assert.Equal("Chara_Text06_4", Text());
 		Assert.Contains("scene MainScene4", Game.Do("click " + Road + "Forest footerViewChangeClick 7", "click Panel/BlackOut blackSkipTouch"));

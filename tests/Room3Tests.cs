@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -7,9 +8,7 @@ public class Room3Tests
 
 	static void Enter(params string[] keys)
 	{
-		Game.Start(new[] { "iGimmickNo1 int 1", "iNowViewNo int 7", "iGimmickNo28 int 1" });
-		foreach (string k in keys) { string[] w = k.Split(' '); PlayerPrefs.SetInt(w[0], int.Parse(w[1])); }
-		Game.Do("click Panel/Buttons/Continue pushButton continue", "wait 1.2");
+		Game.Continue(new[] { "iGimmickNo1 int 1", "iNowViewNo int 7", "iGimmickNo28 int 1" }.Concat(keys.Select(k => k.Replace(" ", " int "))).ToArray());
 	}
 
 	static string Fn(string path) { return Game.Find(path).GetComponent<GameButtonManager>().functionName; }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
@@ -10,21 +11,14 @@ public class Room4Tests
 	// Continue into room 4 at a view; "KEY N" sets an int, "Item_NoN Type" a slot.
 	static void Enter(int view, params string[] keys)
 	{
-		Game.Start("iGimmickNo1 int 2", "iGimmickNo28 int 1", "iNowViewNo int " + view);
-		foreach (string k in keys)
-		{
-			string[] w = k.Split(' ');
-			if (w[0].StartsWith("Item_No")) PlayerPrefs.SetString(w[0], w[1]); else PlayerPrefs.SetInt(w[0], int.Parse(w[1]));
-		}
-		Game.Do("click Panel/Buttons/Continue pushButton continue", "wait 1.2");
+		Game.Continue(new[] { "iGimmickNo1 int 2", "iGimmickNo28 int 1", "iNowViewNo int " + view }
+			.Concat(keys.Select(k => k.Replace(" ", k.StartsWith("Item_No") ? " string " : " int "))).ToArray());
 		Assert.Equal("MainScene4", Player.root.name);
 	}
 
 	// Gate open and driver back: what every visit past the gate has.
 	static readonly string[] Opened = { "iGimmickNo29 1", "iGimmickNo30 1", "iGimmickNo32 1", "iGimmickNo3 1" };
 
-	static string Sprite(string path) { return Game.Find(path).GetComponent<UISprite>().spriteName; }
-	static bool On(string path) { return Game.Find(path).activeInHierarchy; }
 	static int Count(string text, string line) { return Regex.Matches(text, line).Count; }
 
 	[Fact]
@@ -35,7 +29,7 @@ public class Room4Tests
 		string printed = Game.Do("click Panel/View2/Gate footerViewChangeClick 8", "wait 0.4");
 		Assert.Equal("MainScene4", Player.root.name);
 		Assert.DoesNotContain("sound bgmButton", printed.Substring(printed.IndexOf("scene MainScene4")));
-		Assert.True(On("Panel/View4/Bg4_1_Gate"));
+		Assert.True(Game.On("Panel/View4/Bg4_1_Gate"));
 		Assert.Equal(8, Game.Int("iNowViewNo"));
 		Game.Do(Out, "click Panel/BlackOut blackSkipTouch");
 		Assert.Equal("MainScene2", Player.root.name);
@@ -45,12 +39,12 @@ public class Room4Tests
 	public void ContinueOpensTheSavedViewAndLaterViewChangesSound()
 	{
 		Enter(10, Opened);
-		Assert.True(On("Panel/View4/Bg4_3_WareHouse"));
+		Assert.True(Game.On("Panel/View4/Bg4_3_WareHouse"));
 		Assert.Contains("sound bgmButton", Game.Do("click Panel/Footer/FooterRightBtn footerViewChangeClick"));
-		Assert.True(On("Panel/View4/Bg4_2_TeaParty"));
+		Assert.True(Game.On("Panel/View4/Bg4_2_TeaParty"));
 		// back at the gate after a continue, the view change plays its sound as on a fresh entry
 		Assert.Contains("sound bgmButton", Game.Do(Out));
-		Assert.True(On("Panel/View4/Bg4_1_Gate"));
+		Assert.True(Game.On("Panel/View4/Bg4_1_Gate"));
 		Game.Do(Out, "wait 0.4");
 		Assert.Equal("MainScene2", Player.root.name);
 	}
@@ -60,7 +54,7 @@ public class Room4Tests
 	{
 		Enter(8, "iGimmickNo3 1", "Item_No1 Driver");
 		Game.Do("click Panel/View4/Bg4_1_Gate/WallClose zoomStartClick 1 GateSwitch", "click Panel/Zoom/Bg4_ZmWall/WallBg openGate");
-		Assert.Equal("TextBase_word16", Sprite("Panel/TextAreaOpen/TextBase/Text"));
+		Assert.Equal("TextBase_word16", Game.Sprite("Panel/TextAreaOpen/TextBase/Text"));
 		Game.Do("click Panel/ItemIcon/Icondriver(Clone) itemChoiceOn 1 Driver", "click Panel/Zoom/Bg4_ZmWall/WallBg openGate",
 			"click Panel/Zoom/Bg4_ZmWall/WallBg/DriverUp(Close) driverSwitchOn", Out, "wait 2.1");
 		Assert.Equal(2, Game.Int("iGimmickNo3"));
@@ -81,18 +75,18 @@ public class Room4Tests
 		Enter(9, "iGimmickNo29 1", "iGimmickNo30 1", "iGimmickNo32 1", "iGimmickNo3 2", "iGimmickNo6 1", "iGimmickNo7 2", "Item_No1 ClothBar");
 		Game.Do("click " + V9 + "Bottle zoomStartClick 1 Bin", "click Panel/Zoom/ZmItem/Item_ZmBin(Clone) itemGet Bin");
 		Assert.Equal("Bin", PlayerPrefs.GetString("Item_No2"));
-		Assert.False(On(V9 + "Bottle"));
+		Assert.False(Game.On(V9 + "Bottle"));
 		// 5-1-2 before the pot is clean does not open; the left dial wraps 9 to 0 on the way
 		Game.Do("click " + V9 + "BlueBox zoomStartClick 1 BlueBox", Box + "Left inputBlueBoxNumber 1 up");
 		for (int i = 0; i < 14; i++) Game.Do(Box + "Left");
 		Game.Do(Box + "Center inputBlueBoxNumber 2 up", Box + "Right inputBlueBoxNumber 3 up", Box + "Right", "wait 2");
-		Assert.Equal("NumberBlue5", Sprite("Panel/Zoom/Bg4_ZmBlueBox/BlueBoxClose/Number/Left"));
+		Assert.Equal("NumberBlue5", Game.Sprite("Panel/Zoom/Bg4_ZmBlueBox/BlueBoxClose/Number/Left"));
 		Assert.Equal(0, Game.Int("iGimmickNo35"));
 		Game.Do(Out, "click " + V9 + "TeaPot zoomStartClick 1 TeaPot", "click Panel/ItemIcon/Iconcloth(Clone) itemChoiceOn 1 ClothBar",
 			"click Panel/Zoom/Bg4_ZmTeaPot/TeaPot touchTeapot", Out);
 		Assert.Equal(1, Game.Int("iGimmickNo34"));
 		Assert.Equal(2, Game.Int("iGimmickNo6"));
-		Assert.False(On(V9 + "TeaPot/TeapotDirty"));
+		Assert.False(Game.On(V9 + "TeaPot/TeapotDirty"));
 		// the digits stay set: one more turn round the right dial opens the box
 		Game.Do("click " + V9 + "BlueBox zoomStartClick 1 BlueBox");
 		for (int i = 0; i < 10; i++) Game.Do(Box + "Right inputBlueBoxNumber 3 up");
@@ -103,7 +97,7 @@ public class Room4Tests
 		Assert.Equal("KeyYellow", PlayerPrefs.GetString("Item_No1"));
 		Game.Do("click " + V9 + "GalleryHat zoomStartClick 1 GalleryMadHatter", "click Panel/Zoom/GalleryMadHatter itemGet GalleryMadHatter");
 		Assert.Equal(1, Game.Int("iGalleryNo03"));
-		Assert.False(On(V9 + "GalleryHat"));
+		Assert.False(Game.On(V9 + "GalleryHat"));
 	}
 
 	[Fact]
@@ -118,11 +112,11 @@ public class Room4Tests
 		Assert.Equal("Hammer", PlayerPrefs.GetString("Item_No1"));
 		Game.Do("click Panel/ItemIcon/IconBin(Clone) itemChoiceOn 2 Bin", "click Panel/Zoom/Bg4_ZmBarrela/Destroy getWaterInBin");
 		Assert.Equal(1, Game.Int("iGimmickNo39"));
-		Assert.Equal("itemIcon_binWater", Sprite("Panel/ItemIcon/IconBin(Clone)/Img"));
+		Assert.Equal("itemIcon_binWater", Game.Sprite("Panel/ItemIcon/IconBin(Clone)/Img"));
 		Game.Do(Out, Out, "click " + V10 + "Barrela zoomStartClick 1 Barrela",
 			"click Panel/Zoom/Bg4_ZmBarrela/GalleryCat zoomDoubleStartClick 1 GalleryCat", "click Panel/Zoom/GalleryCat itemGet GalleryCat");
 		Assert.Equal(1, Game.Int("iGalleryNo01"));
-		Assert.True(On("Panel/Footer/FooterRightBtn"));
+		Assert.True(Game.On("Panel/Footer/FooterRightBtn"));
 	}
 
 	[Fact]
@@ -135,16 +129,16 @@ public class Room4Tests
 			"click Panel/Zoom/Bg4_ZmBarrela/GrayKey zoomDoubleStartClick 1 KeyRose", "click Panel/Zoom/ZmItem/Item_ZmKeyRose(Clone) itemGet KeyRose");
 		Assert.Equal(3, Game.Int("iGimmickNo45"));
 		Assert.Equal(2, Game.Int("iGimmickNo47"));
-		Assert.Equal("itemIcon_KeyRose", Sprite("Panel/ItemIcon/IconKeyRose(Clone)/Img"));
+		Assert.Equal("itemIcon_KeyRose", Game.Sprite("Panel/ItemIcon/IconKeyRose(Clone)/Img"));
 		string printed = Game.Do("click Panel/Footer/FooterRightBtn footerViewChangeClick",
 			"click Panel/ItemIcon/IconWhiteRose(Clone) itemChoiceOn 2 WhiteRose", "click " + V9 + "Kabin kabinTouch", "wait 2.1");
 		Assert.Equal(1, Count(printed, "sound bgmItemGet"));
 		Assert.Equal(2, Game.Int("iGimmickNo46"));
-		Assert.Equal("Chara_Text20", Sprite("Panel/TextAreaOpen/TextBase/Text"));
+		Assert.Equal("Chara_Text20", Game.Sprite("Panel/TextAreaOpen/TextBase/Text"));
 		Game.Do(Tap, "click Panel/Zoom/ZmItem/Item_ZmKeyTeacup(Clone) itemGet KeyTeacup", "wait 2.1", Tap);
 		Assert.Equal(1, Game.Int("iGimmickNo48"));
 		Assert.Equal("KeyTeacup", PlayerPrefs.GetString("Item_No2"));
-		Assert.True(On("Panel/Footer/FooterLeftBtn"));
+		Assert.True(Game.On("Panel/Footer/FooterLeftBtn"));
 	}
 
 	[Fact]
@@ -153,10 +147,10 @@ public class Room4Tests
 		Enter(9, "iGimmickNo29 1", "iGimmickNo30 1", "iGimmickNo32 1", "iGimmickNo3 2", "iGimmickNo46 2");
 		Game.Do("click " + V9 + "Kabin kabinTouch", "wait 0.1", Out, "click Panel/View4/Bg4_1_Gate/Passage footerViewChangeClick 9",
 			"click Panel/Footer/FooterLeftBtn footerViewChangeClick", "click " + V10 + "DoorClose openWareHouseDoor");
-		Assert.False(On("Panel/Footer/FooterRightBtn"));
+		Assert.False(Game.On("Panel/Footer/FooterRightBtn"));
 		Game.Do(Tap);
-		Assert.True(On("Panel/Footer/FooterRightBtn"));
-		Assert.False(On("Panel/TextAreaOpen/TextBase"));
+		Assert.True(Game.On("Panel/Footer/FooterRightBtn"));
+		Assert.False(Game.On("Panel/TextAreaOpen/TextBase"));
 	}
 
 	[Fact]
@@ -167,17 +161,17 @@ public class Room4Tests
 		Game.Do("click Panel/ItemIcon/IconKeyTeacup(Clone) itemChoiceOn 2 KeyTeacup", "click " + V10 + "DoorClose openWareHouseDoor", "wait 0.6",
 			"click " + V10 + "LadderInWareHouse zoomStartClick 1 StepLadder", "click Panel/Zoom/ZmItem/Item_ZmStepLadder(Clone) itemGet StepLadder");
 		Assert.Equal(2, Game.Int("iGimmickNo48"));
-		Assert.True(On(V10 + "DoorOpen"));
+		Assert.True(Game.On(V10 + "DoorOpen"));
 		Assert.Equal(1, Game.Int("iGimmickNo49"));
 		// the plain ladder on the wall does not reach: the card only talks; take it back
 		Game.Do("click Panel/ItemIcon/IconStepLadder(Clone) itemChoiceOn 2 StepLadder", "click " + V10 + "Wall ladderAreaTouch",
 			"click " + V10 + "GalleryRabbit touchRabbitCard");
 		Assert.Equal(3, Game.Int("iGimmickNo56"));
-		Assert.Equal("TextBase_word19_1", Sprite("Panel/TextAreaOpen/TextBase/Text"));
+		Assert.Equal("TextBase_word19_1", Game.Sprite("Panel/TextAreaOpen/TextBase/Text"));
 		Game.Do(Tap, "click " + V10 + "LadderOnWall zoomStartClick 1 StepLadder", "click Panel/Zoom/ZmItem/Item_ZmStepLadder(Clone) itemGet StepLadder");
 		Assert.Equal(1, Game.Int("iGimmickNo49"));
 		Assert.Equal(0, Game.Int("iGimmickNo56"));
-		Assert.False(On(V10 + "LadderOnWall"));
+		Assert.False(Game.On(V10 + "LadderOnWall"));
 		// fix it with the driver, then place it
 		Game.Do("click Panel/ItemIcon/IconStepLadder(Clone) itemChoiceOn 2 StepLadder", "click Panel/ItemIcon/IconStepLadder(Clone)",
 			"click Panel/Zoom/ZmItem/Item_ZmStepLadder(Clone)", "click Panel/ItemIcon/Icondriver(Clone) itemChoiceOn 1 Driver",
@@ -188,6 +182,6 @@ public class Room4Tests
 		Assert.Equal(2, Game.Int("iGimmickNo49"));
 		Game.Do("click " + V10 + "GalleryRabbit touchRabbitCard", "click Panel/Zoom/GalleryRabbit itemGet GalleryRabbit");
 		Assert.Equal(1, Game.Int("iGalleryNo02"));
-		Assert.False(On(V10 + "GalleryRabbit"));
+		Assert.False(Game.On(V10 + "GalleryRabbit"));
 	}
 }

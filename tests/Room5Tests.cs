@@ -8,8 +8,7 @@ public class Room5Tests
 
 	static void Enter(int view, params string[] prefs)
 	{
-		Game.Start(prefs);
-		Game.Do("click Panel/Buttons/Continue pushButton continue", "wait 1.2");
+		Game.Continue(prefs);
 		Assert.Equal("MainScene5", Player.root.name);
 		Assert.Equal(view, Game.Int("iNowViewNo"));
 	}

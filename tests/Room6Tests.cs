@@ -9,8 +9,7 @@ public class Room6Tests
 
 	static void Enter(params string[] prefs)
 	{
-		Game.Start(prefs);
-		Game.Do("click Panel/Buttons/Continue pushButton continue", "wait 1.2");
+		Game.Continue(prefs);
 		Assert.Equal("MainScene6", Player.root.name);
 	}
 
@@ -19,7 +18,6 @@ public class Room6Tests
 		return buttons.SelectMany(b => new[] { "click " + Wall + "WallClose/Btn" + b + " touchWall " + b, "wait 0.3" }).ToArray();
 	}
 
-	static string Sprite(string path) { return Game.Find(path).GetComponent<UISprite>().spriteName; }
 
 	[Fact]
 	public void SavedDoorViewThenBackToTheGarden()
@@ -62,7 +60,7 @@ public class Room6Tests
 		Assert.Equal(1, Game.Int("iGimmickNo58"));
 		Assert.Contains("sound bgmTaltFall", Game.Do("wait 1.1"));
 		Game.Do("click " + Wall + "Color/Color1 inputDoorColor 1 up");
-		Assert.Equal("bg6Right_zmWall_9", Sprite(Wall + "Color/Color1"));
+		Assert.Equal("bg6Right_zmWall_9", Game.Sprite(Wall + "Color/Color1"));
 	}
 
 	// The chase from room 1: the solved lock stays put, the door wants the Alice key, the first
@@ -82,13 +80,13 @@ public class Room6Tests
 			"click Panel/Footer/FooterRightBtn footerViewChangeClick",
 			"click Panel/View6/Bg6_2_Right/RightBg zoomStartClick 1 RightWall", "click " + Wall + "WallClose openWall",
 			"click " + Wall + "Color/Color1 inputDoorColor 1 up", "click Panel/Footer/FooterBtn");
-		Assert.Equal("bg6Right_zmWall_9", Sprite(Wall + "Color/Color1"));
+		Assert.Equal("bg6Right_zmWall_9", Game.Sprite(Wall + "Color/Color1"));
 		Assert.Equal(2, Game.Int("iGimmickNo58"));
 		Assert.True(GameinfoScript.bCountDownFlg);
 
 		string door = "click Panel/View6/Bg6_3_Left/AliceDoor openAliceDoor";
 		Game.Do("click Panel/Footer/FooterLeftBtn footerViewChangeClick", "click Panel/Footer/FooterLeftBtn footerViewChangeClick", door);
-		Assert.Equal("TextBase_word01", Sprite("Panel/TextAreaOpen/TextBase/Text"));
+		Assert.Equal("TextBase_word01", Game.Sprite("Panel/TextAreaOpen/TextBase/Text"));
 		Game.Do("click Panel/TextAreaOpen/TextBase/TapButton", "click Panel/ItemIcon/IconKeyAlice(Clone) itemChoiceOn", door, "wait 31");
 		Assert.False(GameinfoScript.bCountDownFlg);
 		Assert.Equal("MainScene6", Player.root.name);

@@ -6,49 +6,39 @@ using Xunit;
 // The room mechanics shared by every room (GameManager), played in the rooms from the player.
 public class RoomMechanicsTests
 {
-	const string Continue = "click Panel/Buttons/Continue pushButton continue";
-
-	static void Enter(params string[] prefs)
-	{
-		Game.Start(prefs);
-		Game.Do(Continue, "wait 1.2");
-	}
-
-	static bool On(string path) { return Game.Find(path).activeSelf; }
 	static GameButtonManager Gbm(string path) { return Game.Find(path).GetComponent<GameButtonManager>(); }
-	static string Sprite(string path) { return Game.Find(path).GetComponent<UISprite>().spriteName; }
 	static string[] Children(string path) { return Game.Find(path).transform.Cast<Transform>().Select(t => t.gameObject.name).ToArray(); }
 
 	[Fact]
 	public void FooterArrowsShowOneViewSaveItAndContinueReopensIt()
 	{
-		Enter("iGimmickNo1 int 1", "iNowViewNo int 2");
-		Assert.True(On("Panel/View1/Bg1_2_Right"));
-		Assert.False(On("Panel/View1/Bg1_1_Center"));
+		Game.Continue("iGimmickNo1 int 1", "iNowViewNo int 2");
+		Assert.True(Game.On("Panel/View1/Bg1_2_Right"));
+		Assert.False(Game.On("Panel/View1/Bg1_1_Center"));
 		Assert.Equal(1, Gbm("Panel/Footer/FooterLeftBtn").intArgument);
 
 		Game.Do("click Panel/Footer/FooterLeftBtn footerViewChangeClick");
-		Assert.True(On("Panel/View1/Bg1_1_Center"));
-		Assert.False(On("Panel/View1/Bg1_2_Right"));
+		Assert.True(Game.On("Panel/View1/Bg1_1_Center"));
+		Assert.False(Game.On("Panel/View1/Bg1_2_Right"));
 		Assert.Equal(1, Game.Int("iNowViewNo"));
 		Assert.Equal(2, Gbm("Panel/Footer/FooterRightBtn").intArgument);
 		Assert.Equal(3, Gbm("Panel/Footer/FooterLeftBtn").intArgument);
 
 		Game.Do("click Panel/Footer/FooterLeftBtn footerViewChangeClick");
-		Assert.True(On("Panel/View1/Bg1_3_Left"));
-		Assert.False(On("Panel/View1/Bg1_1_Center"));
-		Assert.False(On("Panel/Footer/FooterLeftBtn"));
+		Assert.True(Game.On("Panel/View1/Bg1_3_Left"));
+		Assert.False(Game.On("Panel/View1/Bg1_1_Center"));
+		Assert.False(Game.On("Panel/Footer/FooterLeftBtn"));
 		Assert.Equal(3, Game.Int("iNowViewNo"));
 	}
 
 	[Fact]
 	public void ZoomOpensACloseUpAndTheZoomOutGoesBackToTheParentThenTheView()
 	{
-		Enter("iGimmickNo1 int 2", "iGimmickNo2 int 1", "iNowViewNo int 2");
+		Game.Continue("iGimmickNo1 int 2", "iGimmickNo2 int 1", "iNowViewNo int 2");
 		Game.Do("click Panel/goZmShelf zoomStartClick 1 Shelf");
 		GameButtonManager zoomOut = Gbm("Panel/Footer/FooterBtn");
-		Assert.True(On("Panel/Zoom"));
-		Assert.False(On("Panel/Footer/FooterLeftBtn"));
+		Assert.True(Game.On("Panel/Zoom"));
+		Assert.False(Game.On("Panel/Footer/FooterLeftBtn"));
 		Assert.Equal("zoomEndClick", zoomOut.functionName);
 		Assert.Equal("Shelf", zoomOut.strArgument);
 		Assert.Equal(1, zoomOut.intArgument);
@@ -56,28 +46,28 @@ public class RoomMechanicsTests
 		Game.Do("click Panel/goZmBlueTouch shelfOpen blue",
 			"click Panel/goZmDriverInBlueOpen zoomDoubleStartClick 1 Driver",
 			"click Panel/Footer/FooterBtn");
-		Assert.True(On("Panel/Zoom"));
+		Assert.True(Game.On("Panel/Zoom"));
 		Assert.Equal("zoomEndClick", zoomOut.functionName);
 		Assert.Equal("Shelf", zoomOut.strArgument);
 
 		Game.Do("click Panel/Footer/FooterBtn");
-		Assert.False(On("Panel/Zoom"));
-		Assert.True(On("Panel/View1/Bg1_2_Right"));
-		Assert.True(On("Panel/Footer/FooterLeftBtn"));
-		Assert.False(On("Panel/Footer/FooterBtn"));
+		Assert.False(Game.On("Panel/Zoom"));
+		Assert.True(Game.On("Panel/View1/Bg1_2_Right"));
+		Assert.True(Game.On("Panel/Footer/FooterLeftBtn"));
+		Assert.False(Game.On("Panel/Footer/FooterBtn"));
 	}
 
 	[Fact]
 	public void AnItemIsUsedThenTheNextTakenFillsTheFreedSlotAndIsChosenThenOpened()
 	{
-		Enter("iGimmickNo1 int 1", "iGimmickNo7 int 1", "iNowViewNo int 2",
+		Game.Continue("iGimmickNo1 int 1", "iGimmickNo7 int 1", "iNowViewNo int 2",
 			"Item_No1 string KeyBlue", "Item_No2 string Bar");
 		Game.Do("click Panel/goZmShelf zoomStartClick 1 Shelf",
 			"click Panel/ItemIcon/IconKeyBlue(Clone) itemChoiceOn",
 			"click Panel/goZmBlueTouch shelfOpen blue", "wait 1.3");
 		Assert.DoesNotContain("IconKeyBlue(Clone)", Children("Panel/ItemIcon"));
 		Assert.Equal("", PlayerPrefs.GetString("Item_No1"));
-		Assert.False(On("Panel/Header/HeaderBg/ItemChoiceBg1"));
+		Assert.False(Game.On("Panel/Header/HeaderBg/ItemChoiceBg1"));
 
 		Game.Do("click Panel/goZmDriverInBlueOpen zoomDoubleStartClick 1 Driver",
 			"click Panel/Zoom/ZmItem/Item_ZmDriver(Clone) itemGet Driver");
@@ -86,39 +76,39 @@ public class RoomMechanicsTests
 		Assert.Equal(-252.3f, Game.Find("Panel/ItemIcon/IconDriver(Clone)").transform.localPosition.x);
 
 		Game.Do("click Panel/Footer/FooterBtn", "click Panel/ItemIcon/IconDriver(Clone)");
-		Assert.True(On("Panel/Header/HeaderBg/ItemChoiceBg1"));
+		Assert.True(Game.On("Panel/Header/HeaderBg/ItemChoiceBg1"));
 		Game.Do("click Panel/ItemIcon/IconDriver(Clone)");
 		Assert.Contains("Item_ZmDriver(Clone)", Children("Panel/Zoom/ZmItem"));
-		Assert.Equal("TextItem_driver", Sprite("Panel/TextAreaOpen/TextBase/Text"));
-		Assert.True(On("Panel/TextAreaOpen/Char/TextAliceFaceBase"));
+		Assert.Equal("TextItem_driver", Game.Sprite("Panel/TextAreaOpen/TextBase/Text"));
+		Assert.True(Game.On("Panel/TextAreaOpen/Char/TextAliceFaceBase"));
 
 		Game.Do("click Panel/Footer/FooterBtn");
-		Assert.False(On("Panel/Header/HeaderBg/ItemChoiceBg1"));
+		Assert.False(Game.On("Panel/Header/HeaderBg/ItemChoiceBg1"));
 		Assert.Equal("itemChoiceOn", Gbm("Panel/ItemIcon/IconDriver(Clone)").functionName);
 	}
 
 	[Fact]
 	public void SavedSlotsComeBackWithIconsForTheirStateAndAChoiceMovesTheHighlight()
 	{
-		Enter("iGimmickNo1 int 2", "iNowViewNo int 1",
+		Game.Continue("iGimmickNo1 int 2", "iNowViewNo int 1",
 			"Item_No1 string Match", "iGimmickNo17 int 1", "iGimmickNo19 int 1",
 			"Item_No2 string Bin", "iGimmickNo33 int 1", "iGimmickNo39 int 1",
 			"Item_No3 string KeyRose", "iGimmickNo45 int 1",
 			"Item_No4 string StepLadder", "iGimmickNo49 int 3",
 			"Item_No5 string Brush", "iGimmickNo50 int 3",
 			"Item_No6 string ClothBar", "iGimmickNo6 int 1", "iGimmickNo7 int 1");
-		Assert.Equal("itemIcon_MatchFire", Sprite("Panel/ItemIcon/IconMatch(Clone)/Img"));
-		Assert.Equal("itemIcon_binWater", Sprite("Panel/ItemIcon/IconBin(Clone)/Img"));
-		Assert.Equal("itemIcon_KeyRosePenki", Sprite("Panel/ItemIcon/IconKeyRose(Clone)/Img"));
-		Assert.Equal("itemIcon_stepladder2", Sprite("Panel/ItemIcon/Iconstepladder(Clone)/Img"));
-		Assert.Equal("itemIcon_BrushPenki", Sprite("Panel/ItemIcon/IconBrush(Clone)/Img"));
+		Assert.Equal("itemIcon_MatchFire", Game.Sprite("Panel/ItemIcon/IconMatch(Clone)/Img"));
+		Assert.Equal("itemIcon_binWater", Game.Sprite("Panel/ItemIcon/IconBin(Clone)/Img"));
+		Assert.Equal("itemIcon_KeyRosePenki", Game.Sprite("Panel/ItemIcon/IconKeyRose(Clone)/Img"));
+		Assert.Equal("itemIcon_stepladder2", Game.Sprite("Panel/ItemIcon/Iconstepladder(Clone)/Img"));
+		Assert.Equal("itemIcon_BrushPenki", Game.Sprite("Panel/ItemIcon/IconBrush(Clone)/Img"));
 		Assert.Contains("Iconcloth(Clone)", Children("Panel/ItemIcon"));
 		Assert.Equal(251.3f, Game.Find("Panel/ItemIcon/Iconcloth(Clone)").transform.localPosition.x);
 
 		Game.Do("click Panel/ItemIcon/IconBin(Clone) itemChoiceOn",
 			"click Panel/ItemIcon/IconBrush(Clone) itemChoiceOn");
-		Assert.False(On("Panel/Header/HeaderBg/ItemChoiceBg2"));
-		Assert.True(On("Panel/Header/HeaderBg/ItemChoiceBg5"));
+		Assert.False(Game.On("Panel/Header/HeaderBg/ItemChoiceBg2"));
+		Assert.True(Game.On("Panel/Header/HeaderBg/ItemChoiceBg5"));
 		Assert.Equal("itemChoiceOn", Gbm("Panel/ItemIcon/IconBin(Clone)").functionName);
 		Assert.Equal("zoomStartClick", Gbm("Panel/ItemIcon/IconBrush(Clone)").functionName);
 	}
@@ -126,27 +116,27 @@ public class RoomMechanicsTests
 	[Fact]
 	public void ATalkShowsItsTextAndFacesAndTheTextTapMovesItOnThenClosesIt()
 	{
-		Enter("iGimmickNo1 int 1", "iNowViewNo int 5");
+		Game.Continue("iGimmickNo1 int 1", "iNowViewNo int 5");
 		Game.Do("click Panel/goCatOnText comment 0 Chara_Text06_1");
-		Assert.Equal("Chara_Text06_1", Sprite("Panel/TextAreaOpen/TextBase/Text"));
-		Assert.Equal("Chara_NameCat", Sprite("Panel/TextAreaOpen/TextBase/NameBase/Name"));
-		Assert.True(On("Panel/TextAreaOpen/Char/Alice/Chara_alice_Base/EyeAnime"));
+		Assert.Equal("Chara_Text06_1", Game.Sprite("Panel/TextAreaOpen/TextBase/Text"));
+		Assert.Equal("Chara_NameCat", Game.Sprite("Panel/TextAreaOpen/TextBase/NameBase/Name"));
+		Assert.True(Game.On("Panel/TextAreaOpen/Char/Alice/Chara_alice_Base/EyeAnime"));
 
 		Game.Do("click Panel/TextAreaOpen/TextBase/TapButton");
-		Assert.Equal("Chara_Text06_2", Sprite("Panel/TextAreaOpen/TextBase/Text"));
-		Assert.True(On("Panel/TextAreaOpen/Char/Alice/Chara_alice_Base/Chara_alice_trouble"));
+		Assert.Equal("Chara_Text06_2", Game.Sprite("Panel/TextAreaOpen/TextBase/Text"));
+		Assert.True(Game.On("Panel/TextAreaOpen/Char/Alice/Chara_alice_Base/Chara_alice_trouble"));
 
 		Game.Do("click Panel/TextAreaOpen/TextBase/TapButton", "click Panel/TextAreaOpen/TextBase/TapButton",
 			"click Panel/TextAreaOpen/TextBase/TapButton");
-		Assert.False(On("Panel/TextAreaOpen/TextBase"));
-		Assert.False(On("Panel/TextAreaOpen/Char/Alice/Chara_alice_Base"));
-		Assert.True(On("Panel/Footer/FooterRightBtn"));
+		Assert.False(Game.On("Panel/TextAreaOpen/TextBase"));
+		Assert.False(Game.On("Panel/TextAreaOpen/Char/Alice/Chara_alice_Base"));
+		Assert.True(Game.On("Panel/Footer/FooterRightBtn"));
 	}
 
 	[Fact]
 	public void HelpAndHintOpenAndCloseAndTheHintFollowsTheProgress()
 	{
-		Enter("iGimmickNo1 int 1", "iGimmickNo2 int 1", "iNowViewNo int 1");
+		Game.Continue("iGimmickNo1 int 1", "iGimmickNo2 int 1", "iNowViewNo int 1");
 		Game.Do("click Panel/Header/Help showHelp");
 		Assert.Contains("HelpPanel(Clone)", Children("Panel"));
 		Game.Do("click Panel/Header/Help closeHelp");
@@ -154,19 +144,19 @@ public class RoomMechanicsTests
 
 		string printed = Game.Do("click Panel/Header/Hint showHint");
 		Assert.Contains("ad: interstitial", printed);
-		Assert.Equal("Hint03", Sprite("Panel/HintPanel(Clone)/Text"));
+		Assert.Equal("Hint03", Game.Sprite("Panel/HintPanel(Clone)/Text"));
 		Game.Do("click Panel/Header/Hint closeHint");
 		Assert.DoesNotContain("HintPanel(Clone)", Children("Panel"));
 
-		Enter("iGimmickNo1 int 1", "iGimmickNo2 int 1", "iGimmickNo6 int 1", "iGimmickNo8 int 1", "iGimmickNo9 int 1", "iGimmickNo12 int 1", "iGimmickNo18 int 1", "iNowViewNo int 1", "HintNext int 1");
+		Game.Continue("iGimmickNo1 int 1", "iGimmickNo2 int 1", "iGimmickNo6 int 1", "iGimmickNo8 int 1", "iGimmickNo9 int 1", "iGimmickNo12 int 1", "iGimmickNo18 int 1", "iNowViewNo int 1", "HintNext int 1");
 		Game.Do("click Panel/Header/Hint showHint");
-		Assert.Equal("Hint07", Sprite("Panel/HintPanel2(Clone)/Text"));
+		Assert.Equal("Hint07", Game.Sprite("Panel/HintPanel2(Clone)/Text"));
 	}
 
 	[Fact]
 	public void LockDialsPlayTheDialSoundAndWrapAround()
 	{
-		Enter("iGimmickNo1 int 1", "iNowViewNo int 1");
+		Game.Continue("iGimmickNo1 int 1", "iNowViewNo int 1");
 		FieldInfo dial1 = typeof(GameManagerObj).GetField("iLockPanelInput1", BindingFlags.NonPublic | BindingFlags.Instance);
 		FieldInfo dial4 = typeof(GameManagerObj).GetField("iLockPanelInput4", BindingFlags.NonPublic | BindingFlags.Instance);
 		FieldInfo dial5 = typeof(GameManagerObj).GetField("iLockPanelInput5", BindingFlags.NonPublic | BindingFlags.Instance);
@@ -186,34 +176,34 @@ public class RoomMechanicsTests
 	[Fact]
 	public void TheMatchBoxOpensAndLightsTheChosenMatchAndTheMemoOpens()
 	{
-		Enter("iGimmickNo1 int 2", "iNowViewNo int 1", "iGimmickNo16 int 1", "iGimmickNo17 int 1", "iGimmickNo18 int 1",
+		Game.Continue("iGimmickNo1 int 2", "iNowViewNo int 1", "iGimmickNo16 int 1", "iGimmickNo17 int 1", "iGimmickNo18 int 1",
 			"Item_No1 string Match", "Item_No2 string MatchBox", "Item_No3 string Memo");
 		Game.Do("click Panel/ItemIcon/IconMatchBoxClose(Clone) itemChoiceOn", "click Panel/ItemIcon/IconMatchBoxClose(Clone)",
 			"click Panel/Zoom/ZmItem/Item_ZmMatchBox(Clone)/Item_ZmMatchBoxClose openMatchBox close");
-		Assert.True(On("Panel/Zoom/ZmItem/Item_ZmMatchBox(Clone)/Item_ZmMatchBoxOpen"));
-		Assert.False(On("Panel/Zoom/ZmItem/Item_ZmMatchBox(Clone)/Item_ZmMatchBoxClose"));
+		Assert.True(Game.On("Panel/Zoom/ZmItem/Item_ZmMatchBox(Clone)/Item_ZmMatchBoxOpen"));
+		Assert.False(Game.On("Panel/Zoom/ZmItem/Item_ZmMatchBox(Clone)/Item_ZmMatchBoxClose"));
 
 		Game.Do("click Panel/ItemIcon/IconMatch(Clone) itemChoiceOn");
-		Assert.True(On("Panel/Header/HeaderBg/ItemChoiceBg1"));
-		Assert.False(On("Panel/Header/HeaderBg/ItemChoiceBg2"));
+		Assert.True(Game.On("Panel/Header/HeaderBg/ItemChoiceBg1"));
+		Assert.False(Game.On("Panel/Header/HeaderBg/ItemChoiceBg2"));
 		Game.Do("click Panel/Zoom/ZmItem/Item_ZmMatchBox(Clone)/Item_ZmMatchBoxOpen openMatchBox open");
 		Assert.Equal(1, Game.Int("iGimmickNo19"));
 		Assert.Equal(2, Game.Int("iGimmickNo18"));
 		Assert.Equal("", PlayerPrefs.GetString("Item_No2"));
 		Assert.Equal(new[] { "Item_ZmMatchFire(Clone)" }, Children("Panel/Zoom/ZmItem"));
-		Assert.Equal("itemIcon_MatchFire", Sprite("Panel/ItemIcon/IconMatch(Clone)/Img"));
+		Assert.Equal("itemIcon_MatchFire", Game.Sprite("Panel/ItemIcon/IconMatch(Clone)/Img"));
 
 		Game.Do("click Panel/Footer/FooterBtn", "click Panel/ItemIcon/IconMemo(Clone) itemChoiceOn",
 			"click Panel/ItemIcon/IconMemo(Clone)",
 			"click Panel/Zoom/ZmItem/Item_ZmMemo(Clone)/Item_ZmMemoClose openMemo close");
-		Assert.True(On("Panel/Zoom/ZmItem/Item_ZmMemo(Clone)/Item_ZmMemoOpen"));
-		Assert.False(On("Panel/Zoom/ZmItem/Item_ZmMemo(Clone)/Item_ZmMemoClose"));
+		Assert.True(Game.On("Panel/Zoom/ZmItem/Item_ZmMemo(Clone)/Item_ZmMemoOpen"));
+		Assert.False(Game.On("Panel/Zoom/ZmItem/Item_ZmMemo(Clone)/Item_ZmMemoClose"));
 	}
 
 	[Fact]
 	public void TheDriverFinishesTheStepLadderAndTheAliceKeyTurnsOverInTwoTaps()
 	{
-		Enter("iGimmickNo1 int 2", "iNowViewNo int 1", "iGimmickNo49 int 1", "iGimmickNo3 int 1", "iGimmickNo59 int 1",
+		Game.Continue("iGimmickNo1 int 2", "iNowViewNo int 1", "iGimmickNo49 int 1", "iGimmickNo3 int 1", "iGimmickNo59 int 1",
 			"Item_No1 string StepLadder", "Item_No2 string Driver", "Item_No3 string KeyAlice");
 		Game.Do("click Panel/ItemIcon/Iconstepladder(Clone) itemChoiceOn", "click Panel/ItemIcon/Iconstepladder(Clone)",
 			"click Panel/Zoom/ZmItem/Item_ZmStepLadder(Clone)", "click Panel/Zoom/ZmItem/Item_ZmStepLadderZoom(Clone)");
@@ -224,25 +214,25 @@ public class RoomMechanicsTests
 		Assert.Equal(2, Game.Int("iGimmickNo3"));
 		Assert.Equal("", PlayerPrefs.GetString("Item_No2"));
 		Game.Do("click Panel/Footer/FooterBtn", "wait 3.6");
-		Assert.True(On("Panel/Zoom"));
-		Assert.Equal("item_stepladder2", Sprite("Panel/Zoom/ZmItem/Item_ZmStepLadder(Clone)"));
-		Assert.Equal("itemIcon_stepladder2", Sprite("Panel/ItemIcon/Iconstepladder(Clone)/Img"));
+		Assert.True(Game.On("Panel/Zoom"));
+		Assert.Equal("item_stepladder2", Game.Sprite("Panel/Zoom/ZmItem/Item_ZmStepLadder(Clone)"));
+		Assert.Equal("itemIcon_stepladder2", Game.Sprite("Panel/ItemIcon/Iconstepladder(Clone)/Img"));
 
 		Game.Do("click Panel/Footer/FooterBtn", "click Panel/ItemIcon/IconKeyAlice(Clone) itemChoiceOn",
 			"click Panel/ItemIcon/IconKeyAlice(Clone)", "click Panel/Zoom/ZmItem/Item_ZmKeyAlice(Clone)");
-		Assert.Equal("item_KeyAlice2", Sprite("Panel/Zoom/ZmItem/Item_ZmKeyAlice(Clone)"));
+		Assert.Equal("item_KeyAlice2", Game.Sprite("Panel/Zoom/ZmItem/Item_ZmKeyAlice(Clone)"));
 		Game.Do("click Panel/Zoom/ZmItem/Item_ZmKeyAlice(Clone)");
-		Assert.Equal("item_KeyAlice3", Sprite("Panel/Zoom/ZmItem/Item_ZmKeyAlice(Clone)"));
+		Assert.Equal("item_KeyAlice3", Game.Sprite("Panel/Zoom/ZmItem/Item_ZmKeyAlice(Clone)"));
 		Assert.Equal(3, Game.Int("iGimmickNo59"));
 	}
 
 	[Fact]
 	public void TheFinishedLadderStandingOnTheWallKeepsItsOwnCaption()
 	{
-		Enter("iGimmickNo1 int 2", "iNowViewNo int 10", "iGimmickNo48 int 2", "iGimmickNo49 int 2", "iGimmickNo56 int 4");
+		Game.Continue("iGimmickNo1 int 2", "iNowViewNo int 10", "iGimmickNo48 int 2", "iGimmickNo49 int 2", "iGimmickNo56 int 4");
 		Game.Do("click Panel/goLadderChangeOnWall zoomStartClick 1 StepLadder");
-		Assert.Equal("item_stepladder2", Sprite("Panel/Zoom/ZmItem/Item_ZmStepLadder(Clone)"));
-		Assert.Equal("TextItem_stepladder2", Sprite("Panel/TextAreaOpen/TextBase/Text"));
-		Assert.True(On("Panel/TextAreaOpen/Char/TextAliceFaceBase/TextBase_happy"));
+		Assert.Equal("item_stepladder2", Game.Sprite("Panel/Zoom/ZmItem/Item_ZmStepLadder(Clone)"));
+		Assert.Equal("TextItem_stepladder2", Game.Sprite("Panel/TextAreaOpen/TextBase/Text"));
+		Assert.True(Game.On("Panel/TextAreaOpen/Char/TextAliceFaceBase/TextBase_happy"));
 	}
 }

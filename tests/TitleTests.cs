@@ -59,8 +59,7 @@ public class TitleTests
 
 	static void Continue(string scene, int view, params string[] prefs)
 	{
-		Game.Start(prefs);
-		Game.Do("click Panel/Buttons/Continue pushButton continue", "wait 1.2");
+		Game.Continue(prefs);
 		Assert.Equal(scene, Player.root.name);
 		if (view > 0) Assert.Equal(view, Game.Int("iNowViewNo"));
 	}
