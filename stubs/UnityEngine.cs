@@ -543,9 +543,12 @@ namespace UnityEngine
 			EndOfFrame();
 		}
 
-		// Destroyed objects leave the scene, then a level asked for is loaded.
+		// Destroyed objects leave the scene; for a level asked for, all of them do and it is built.
 		internal static void EndOfFrame()
 		{
+			string level = Application.pendingLevel;
+			Application.pendingLevel = null;
+			if (level != null) destroyQueue.AddRange(roots);
 			foreach (Object o in destroyQueue.ToList())
 			{
 				GameObject go = o as GameObject;
@@ -566,16 +569,7 @@ namespace UnityEngine
 			}
 			destroyQueue.Clear();
 			StopInactiveRoutines();
-			if (Application.pendingLevel == null) return;
-			string level = Application.pendingLevel;
-			Application.pendingLevel = null;
-			foreach (GameObject g in roots.SelectMany(Tree).ToList())
-			{
-				g.destroyed = true;
-				foreach (Component c in g.components) c.destroyed = true;
-			}
-			roots.Clear();
-			routines.Clear();
+			if (level == null) return;
 			Application.sceneBuilder(level);
 			foreach (GameObject root in roots.ToList()) Awaken(root);
 			RunStarts();
