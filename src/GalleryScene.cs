@@ -1087,11 +1087,11 @@ public class GalleryScene : MonoBehaviour
 		// clearGallery also plays the panel audio and hides all ten card images. talkTouch stopped
 		// that audio when the talk began.
 		clearGallery ();
-		goTextAll.SetActive (false);
 		// Face 0 turns the text root, text base, name base and name text back on before it hides
 		// the large character. The lines after it must stay after it so they can hide those
 		// objects again.
 		largeFaceChange (0);
+		goTextAll.SetActive (false);
 		goText.SetActive (false);
 		goNameText.SetActive (false);
 		goTextBase.SetActive (false);

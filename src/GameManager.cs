@@ -891,8 +891,7 @@ public class GameManager : GameManagerObj
 		case 4:
 			PlayerPrefs.SetInt("iNowViewNo", 4);
 			goPanelView4.SetActive(true);
-			// Case 4 does not set uisStageName. The header keeps whatever title the previous view
-			// left.
+			uisStageName.spriteName	= "common_header_title2";
 			goFooterBtnRight.SetActive(true);
 			gbmFooterBtnRight.intArgument	= 5;
 			goFooterBtnLeft.SetActive(false);

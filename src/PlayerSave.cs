@@ -37,7 +37,7 @@ public class PlayerSave : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		
-		int iCV = PlayerPrefs.GetInt("ClearView");
+		iClearView = PlayerPrefs.GetInt("ClearView");
 
 		// The bound 16 gives i = 1 to 15, one per switch case. A sixteenth gimmick needs both a
 		// new case and a larger bound.

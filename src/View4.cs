@@ -1258,7 +1258,7 @@ public class View4 : ViewObj4 {
 			PlayerPrefs.SetInt("iGimmickNo3",1);
 			setPPItemIcon(iTemp,itemType);
 			// Picking up the driver reopens the gate-switch close-up. "0" keeps it silent.
-			zoomDoubleStartClick(new string[]{"0","GateSwitch"});
+			zoomStartClick(new string[]{"0","GateSwitch"});
 			
 			goIconDriver = Instantiate(Resources.Load("Prefabs/ItemIcon/Icondriver")) as GameObject;
 			goIconDriver.transform.parent = ParrentItemIconObj.transform;

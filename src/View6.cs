@@ -763,10 +763,10 @@ public class View6 : ViewObj6 {
 
 		switch (iTouchNo) {
 
-		// The correct order is 4, 1, 5, 2, 3, 7. Flags set by earlier correct steps are never
-		// cleared here, so a later full run can complete with flags left over from an earlier
-		// partial run.
+		// The correct order is 4, 1, 5, 2, 3, 7. Step 1 clears the flags of the run before, so
+		// all six must come right in one run.
 		case 1:
+			correctFlg1 = correctFlg2 = correctFlg3 = correctFlg4 = correctFlg5 = correctFlg6 = false;
 			if (direction == 4) {
 				correctFlg1 = true;
 			} else {

@@ -110,10 +110,11 @@ public class ViewObj5 : GameManager
 			goFooterZmOutBtn.SetActive(false);
 			goFooterBtnLeft.SetActive(true);
 			goFooterBtnRight.SetActive(true);
+		} else {
+			goFooterBtnRight.SetActive(false);
+			goFooterBtnLeft.SetActive(false);
+			goFooterZmOutBtn.SetActive(false);
 		}
-		goFooterBtnRight.SetActive(false);
-		goFooterBtnLeft.SetActive(false);
-		goFooterZmOutBtn.SetActive(false);
 		// Restores the six item slots. This happens before the gate and rose state is applied.
 		for(int index = 1; index <= 6;index++){
 			

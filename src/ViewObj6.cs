@@ -132,10 +132,11 @@ public class ViewObj6 : GameManager {
             //矢印ボタン
             goFooterBtnLeft.SetActive(true);
             goFooterBtnRight.SetActive(true);
+        } else {
+            goFooterBtnRight.SetActive(false);
+            goFooterBtnLeft.SetActive(false);
+            goFooterZmOutBtn.SetActive(false);
         }
-        goFooterBtnRight.SetActive(false);
-        goFooterBtnLeft.SetActive(false);
-        goFooterZmOutBtn.SetActive(false);
         //アイテムの状態を読み込む
         for (int iItemListNo = 1;iItemListNo <=6;iItemListNo++){
             if (PlayerPrefs.GetString("Item_No"+iItemListNo)!=string.Empty){

@@ -61,10 +61,11 @@ public class Room4Tests
 		Assert.Equal("", PlayerPrefs.GetString("Item_No1"));
 		Assert.Equal(1, Game.Int("iGimmickNo32"));
 		Assert.False(Game.Find("Panel/View4/Bg4_1_Gate/Gate").GetComponent<BoxCollider>().enabled);
-		// the driver comes back out of the switch
+		// the driver comes back out of the switch, and the switch close-up returns silently
 		Game.Do("click Panel/View4/Bg4_1_Gate/WallClose zoomStartClick 1 GateSwitch",
-			"click Panel/Zoom/Bg4_ZmWall/WallBg/HoleDriver(Open)/DriverUnder(Open) zoomDoubleStartClick 1 Driver",
-			"click Panel/Zoom/ZmItem/Item_ZmDriver(Clone) itemGet Driver", Out);
+			"click Panel/Zoom/Bg4_ZmWall/WallBg/HoleDriver(Open)/DriverUnder(Open) zoomDoubleStartClick 1 Driver");
+		Assert.DoesNotContain("sound bgmZoom", Game.Do("click Panel/Zoom/ZmItem/Item_ZmDriver(Clone) itemGet Driver"));
+		Game.Do(Out);
 		Assert.Equal(1, Game.Int("iGimmickNo3"));
 		Assert.Equal("Driver", PlayerPrefs.GetString("Item_No1"));
 	}

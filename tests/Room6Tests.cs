@@ -30,13 +30,16 @@ public class Room6Tests
 		Assert.Equal(11, Game.Int("iNowViewNo"));
 	}
 
-	// A wrong sixth press starts the order over.
+	// A wrong sixth press starts the order over, and steps right only in different runs do not count.
 	[Fact]
 	public void RightWallButtonsInOrderOpenTheWall()
 	{
 		Enter("iGimmickNo1 int 2", "iNowViewNo int 14", "iGimmickNo50 int 2");
 		Game.Do("click Panel/View6/Bg6_2_Right/RightBg zoomStartClick 1 RightWall");
 		Game.Do(Press(4, 1, 5, 2, 3, 6));
+		Assert.Equal(0, Game.Int("iGimmickNo57"));
+		// a seventh press only wraps the count, as the code has it
+		Game.Do(Press(1, 1, 5, 2, 3, 7, 7));
 		Assert.Equal(0, Game.Int("iGimmickNo57"));
 		Game.Do(Press(4, 1, 5, 2, 3, 7));
 		Assert.Equal(1, Game.Int("iGimmickNo57"));

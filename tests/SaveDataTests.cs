@@ -47,10 +47,10 @@ public class SaveDataTests
 	[Fact]
 	public void PlayerSaveLoadsTheGimmickCountersOnStart()
 	{
-		Game.Start("GimmickNo1 int 3", "GimmickNo2 int -4", "GimmickNo15 int 1");
+		Game.Start("GimmickNo1 int 3", "GimmickNo2 int -4", "GimmickNo15 int 1", "ClearView int 2");
 		Game.Find("Panel/Save").GetComponent<PlayerSave>();
 		Game.Do("wait 0.1");
-		Assert.Equal(new[] { 3, 0, 1 }, new[] { PlayerSave.iGimmickNo1, PlayerSave.iGimmickNo2, PlayerSave.iGimmickNo15 });
+		Assert.Equal(new[] { 3, 0, 1, 2 }, new[] { PlayerSave.iGimmickNo1, PlayerSave.iGimmickNo2, PlayerSave.iGimmickNo15, PlayerSave.iClearView });
 		PlayerPrefs.Save();
 		string saved = File.ReadAllText(Environment.GetEnvironmentVariable("PLAYERPREFS"));
 		Assert.Contains("GimmickNo2 int 0", saved);
