@@ -16,7 +16,7 @@ public class Room2Tests
 	{
 		Game.Continue(Held.Concat(prefs).ToArray());
 	}
-	static string Text() { return Game.Find("Panel/TextAreaOpen/TextBase/Text").GetComponent<UISprite>().spriteName; }
+	static string Text() { return Game.Sprite("Panel/TextAreaOpen/TextBase/Text"); }
 
 	[Fact]
 	public void ArrivalShowsTheRoadOrTheSavedViewAndLeadsBackToRoom1()
