@@ -357,7 +357,6 @@ public class GameManagerObj : MonoBehaviour
 	/// Starts at 1, so the first view shown is the first background.
 	/// </summary>
 	protected int panelViewNumber = 1;
-	protected GameObject obj;
 	protected GameObject[] panelViewArray;
 
 	protected GameObject goCountDown;

@@ -5,14 +5,6 @@ using System;
 
 public class View3 : ViewObj3
 {
-    private static Dictionary<string, int> di;
-
-    private static Dictionary<string, int> dj;
-
-    private static Dictionary<string, int> dk;
-
-    private static Dictionary<string, int> dl;
-
     private void Awake()
     {
         objAwake();

@@ -4,23 +4,6 @@ using System.Collections.Generic;
 
 public class View5 : ViewObj5 
 {	
-	//フェイスナンバー記憶用Dictionary
-	static Dictionary<string, int> faceNumberDictionary;
-	
-	//フェイス大ナンバー記憶用Dictionary
-	static Dictionary<string, int> faceLargeNumberDictionary;
-	
-	//カード用フロント画像記憶用Dictionary
-	static Dictionary<string, int> cardNoDictionary;
-	
-	//上ボタン用画像記憶用Dictionary
-	static Dictionary<string, int> footerScreenBtnUpNoDictionary;
-	
-	//ズーム中アイテム用画像記憶用Dictionary
-	static Dictionary<string, int> zmItemNoDictionary;
-
-	static Dictionary<string, int> itemNoDictionary;
-
 	//ビュー開始時の動き
 	private void Awake()
 	{

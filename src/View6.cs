@@ -7,13 +7,6 @@ using System.Collections.Generic;
 /// </summary>
 public class View6 : ViewObj6 {
 
-	#region 自分の持ち物評価用のDictionary変数
-	static Dictionary<string, int> dicNum1;
-	static Dictionary<string, int> dicNum2;
-	static Dictionary<string, int> dicNum3;
-	static Dictionary<string, int> dicNum4;
-	#endregion
-
 	#region Awake(): 最初に呼ばれる
 	void Awake()
 	{
