@@ -121,7 +121,7 @@ public class ViewObj1 : GameManager {
 
 		// Restores saved inventory slots 1 to 6. An empty string marks an empty slot, which is
 		// skipped.
-		for (int i = 1; i <= 6; i++) {
+		for (int i = 1; i <= iItemGetMax; i++) {
 			if (PlayerPrefs.GetString("Item_No" + i) != string.Empty) {
 				setPPItemIconDisplay(i, PlayerPrefs.GetString("Item_No" + i));
 				itemGetNoFlg(i);

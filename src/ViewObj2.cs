@@ -236,7 +236,7 @@ public class ViewObj2 : GameManager
 		uisStageName.spriteName="common_header_title2";
 		// Item slots run from 1 to 6. GetString returns an empty string for a key that was never
 		// saved, so only slots that were actually filled are restored.
-		for(int index = 1; index <= 6;index++){
+		for(int index = 1; index <= iItemGetMax;index++){
 			
 			//アイテムのPPが存在したら復元表示
 			if(PlayerPrefs.GetString("Item_No" + index)	!=	string.Empty){

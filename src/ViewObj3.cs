@@ -145,7 +145,7 @@ public class ViewObj3 : GameManager
 		// This is the argument the zoom-out button passes to footerViewChangeClick.
 		gbmFooterZmOutBtn.intArgument		=	4							;
 
-		for(int index = 1; index <= 6;index++){
+		for(int index = 1; index <= iItemGetMax;index++){
 			
 			//アイテムのPPが存在したら復元表示
 			if(PlayerPrefs.GetString("Item_No" + index)	!=	string.Empty){

@@ -205,7 +205,7 @@ public class ViewObj4 : GameManager
 		uisStageName.spriteName="common_header_title4";
 		// Restores item slots 1 to 6 from saved strings. An unsaved slot reads as an empty string
 		// and is skipped.
-		for(int index = 1; index <= 6;index++){
+		for(int index = 1; index <= iItemGetMax;index++){
 			
 			//アイテムのPPが存在したら復元表示
 			if(PlayerPrefs.GetString("Item_No" + index)	!=	string.Empty){

@@ -116,7 +116,7 @@ public class ViewObj5 : GameManager
 			goFooterZmOutBtn.SetActive(false);
 		}
 		// Restores the six item slots. This happens before the gate and rose state is applied.
-		for(int index = 1; index <= 6;index++){
+		for(int index = 1; index <= iItemGetMax;index++){
 			
 			//アイテムのPPが存在したら復元表示
 			if(PlayerPrefs.GetString("Item_No" + index)	!=	string.Empty){

@@ -138,7 +138,7 @@ public class ViewObj6 : GameManager {
             goFooterZmOutBtn.SetActive(false);
         }
         //アイテムの状態を読み込む
-        for (int iItemListNo = 1;iItemListNo <=6;iItemListNo++){
+        for (int iItemListNo = 1;iItemListNo <=iItemGetMax;iItemListNo++){
             if (PlayerPrefs.GetString("Item_No"+iItemListNo)!=string.Empty){
                 setPPItemIconDisplay(iItemListNo,PlayerPrefs.GetString("Item_No"+iItemListNo));
                 // Marks the item as held so it cannot be picked up twice.
