@@ -9,16 +9,16 @@ public class GalleryScene : MonoBehaviour
 
 	public GameObject goPanel;
 	public AudioClip bgmItemGet;
-	GameObject loc1;
-	GameObject loc2;
-	GameObject loc3;
-	GameObject loc4;
-	GameObject loc5;
-	GameObject loc6;
-	GameObject loc7;
-	GameObject loc8;
-	GameObject loc9;
-	GameObject loc10;
+	GameObject goLock1;
+	GameObject goLock2;
+	GameObject goLock3;
+	GameObject goLock4;
+	GameObject goLock5;
+	GameObject goLock6;
+	GameObject goLock7;
+	GameObject goLock8;
+	GameObject goLock9;
+	GameObject goLock10;
 	GameObject goGallery1;
 	GameObject goGallery2;
 	GameObject goGallery3;
@@ -83,16 +83,16 @@ public class GalleryScene : MonoBehaviour
 	{
 		// FindChild returns null for a missing path, and reading gameObject then throws. Every
 		// path here must match the panel's hierarchy, or the scene fails on load.
-		loc1 = goPanel.transform.FindChild ("Lock/Photo1_Lock").gameObject;
-		loc2 = goPanel.transform.FindChild ("Lock/Photo2_Lock").gameObject;
-		loc3 = goPanel.transform.FindChild ("Lock/Photo3_Lock").gameObject;
-		loc4 = goPanel.transform.FindChild ("Lock/Photo4_Lock").gameObject;
-		loc5 = goPanel.transform.FindChild ("Lock/Photo5_Lock").gameObject;
-		loc6 = goPanel.transform.FindChild ("Lock/Photo6_Lock").gameObject;
-		loc7 = goPanel.transform.FindChild ("Lock/Photo7_Lock").gameObject;
-		loc8 = goPanel.transform.FindChild ("Lock/Photo8_Lock").gameObject;
-		loc9 = goPanel.transform.FindChild ("Lock/Photo9_Lock").gameObject;
-		loc10 = goPanel.transform.FindChild ("Lock/Photo10_Lock").gameObject;
+		goLock1 = goPanel.transform.FindChild ("Lock/Photo1_Lock").gameObject;
+		goLock2 = goPanel.transform.FindChild ("Lock/Photo2_Lock").gameObject;
+		goLock3 = goPanel.transform.FindChild ("Lock/Photo3_Lock").gameObject;
+		goLock4 = goPanel.transform.FindChild ("Lock/Photo4_Lock").gameObject;
+		goLock5 = goPanel.transform.FindChild ("Lock/Photo5_Lock").gameObject;
+		goLock6 = goPanel.transform.FindChild ("Lock/Photo6_Lock").gameObject;
+		goLock7 = goPanel.transform.FindChild ("Lock/Photo7_Lock").gameObject;
+		goLock8 = goPanel.transform.FindChild ("Lock/Photo8_Lock").gameObject;
+		goLock9 = goPanel.transform.FindChild ("Lock/Photo9_Lock").gameObject;
+		goLock10 = goPanel.transform.FindChild ("Lock/Photo10_Lock").gameObject;
 		//キャラのロード
 		goGalleryCat = goPanel.transform.FindChild ("TextAreaOpen/Char/Chara_Cat").gameObject;
 		goGalleryCatEye = goGalleryCat.transform.FindChild ("EyeAnime").gameObject;
@@ -165,25 +165,25 @@ public class GalleryScene : MonoBehaviour
 		// A lock object is hidden only when its card's flag is exactly 1. Any other stored value
 		// leaves the card locked.
 		if (iGalleryGetNo1 == 1) {
-			loc1.SetActive (false);
+			goLock1.SetActive (false);
 		}if (iGalleryGetNo2 == 1) {
-			loc2.SetActive (false);
+			goLock2.SetActive (false);
 		}if (iGalleryGetNo3 == 1) {
-			loc3.SetActive (false);
+			goLock3.SetActive (false);
 		}if (iGalleryGetNo4 == 1) {
-			loc4.SetActive (false);
+			goLock4.SetActive (false);
 		}if (iGalleryGetNo5 == 1) {
-			loc5.SetActive (false);
+			goLock5.SetActive (false);
 		}if (iGalleryGetNo6 == 1) {
-			loc6.SetActive (false);
+			goLock6.SetActive (false);
 		}if (iGalleryGetNo7 == 1) {
-			loc7.SetActive (false);
+			goLock7.SetActive (false);
 		}if (iGalleryGetNo8 == 1) {
-			loc8.SetActive (false);
+			goLock8.SetActive (false);
 		}if (iGalleryGetNo9 == 1) {
-			loc9.SetActive (false);
+			goLock9.SetActive (false);
 		}if (iGalleryGetNo10 == 1) {
-			loc10.SetActive (false);
+			goLock10.SetActive (false);
 		}
 		// This reads the stored key again instead of iGalleryGetNo10, so it shows the same value.
 		// The bonus card is offered only while card 10 is still locked and all of cards 1 to 9 are
@@ -1129,6 +1129,6 @@ public class GalleryScene : MonoBehaviour
 		// loads.
 		PlayerPrefs.SetInt ("iGalleryNo10", 1);
 		goZoom.SetActive (false);
-		loc10.SetActive (false);
+		goLock10.SetActive (false);
 		}
 }
