@@ -41,8 +41,7 @@ public class GameButtonManager : MonoBehaviour{
             // counts as unset, so 0 can only be sent through the array form.
             if (intArgument != 0 && strArgument != string.Empty || arrFlg){
                 //配列で渡す
-                string intStr = intArgument.ToString();
-                string[] arr = { intStr, strArgument };
+                string[] arr = { intArgument.ToString(), strArgument };
                 // The array's first element is the number as text, for example intArgument 5 with
                 // strArgument "a" sends {"5","a"}.
                 controllerObj.SendMessage(functionName, arr);

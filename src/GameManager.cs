@@ -461,8 +461,7 @@ public class GameManager : GameManagerObj
 			goIconBin	= Instantiate(Resources.Load("Prefabs/ItemIcon/IconBin")) as GameObject;
 			goIconBin.transform.parent			= ParrentItemIconObj.transform;
 			gbmIconBin			= goIconBin.GetComponent<GameButtonManager>();
-			GameObject goTemp	= goIconBin.transform.FindChild("Img").gameObject;
-			UISprite uisIconTemp= goTemp.GetComponent<UISprite>();
+			UISprite uisIconTemp= goIconBin.transform.FindChild("Img").GetComponent<UISprite>();
 			gbmIconBin.intArgument	= i;
 			gbmIconBin.strArgument	= itemType;
 			itemIconPosition(goIconBin, i);
