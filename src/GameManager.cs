@@ -575,17 +575,17 @@ public class GameManager : GameManagerObj
 	}
 
 	// アイテム表示ステ変更
-	protected void instantZmItemStateChange(GameObject itemType)
+	protected void instantZmItemStateChange(GameObject targetObj)
 	{
 		// The item is reparented first, so the local position and scale that follow are measured
 		// against goZmItemBase.
-		itemType.transform.parent				= goZmItemBase.transform;
-		itemType.transform.localPosition	= v3ZmItemPosition;
-		itemType.transform.localScale			= v3ZmItemScale;
+		targetObj.transform.parent				= goZmItemBase.transform;
+		targetObj.transform.localPosition	= v3ZmItemPosition;
+		targetObj.transform.localScale			= v3ZmItemScale;
 
 		// The collider is always turned off here. A caller that wants the zoom item to take taps
 		// must enable it again after this call.
-		itemType.GetComponent<BoxCollider>().enabled			= false;
+		targetObj.GetComponent<BoxCollider>().enabled			= false;
 	}
 
 	//	チカチカ処理
@@ -3013,13 +3013,13 @@ public class GameManager : GameManagerObj
 	{
 		AudioManager.instance.Dial.Play();
 
-		int itemNo		= int.Parse(argumentArr[0]);
+		int iDialNo		= int.Parse(argumentArr[0]);
 		string upDown	= argumentArr[1];
 
 		// The dials wrap around. With iLockPanelMaxNum = 9, "up" at 9 goes to 0 and "down" at 0
 		// goes to 9. Dial numbers other than 1 to 4 change nothing.
 		if (upDown == "up") {
-			switch (itemNo) {
+			switch (iDialNo) {
 			case 1:
 				if (iLockPanelInput1 >= iLockPanelMaxNum) {
 					iLockPanelInput1	= 0;
@@ -3055,7 +3055,7 @@ public class GameManager : GameManagerObj
 			}
 			
 		} else if (upDown == "down") {
-			switch (itemNo) {
+			switch (iDialNo) {
 			case 1:
 				if (iLockPanelInput1 <= 0) {
 					iLockPanelInput1	= iLockPanelMaxNum;

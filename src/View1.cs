@@ -251,7 +251,7 @@ public class View1 : ViewObj1
     /// </summary>
     private void comment(string[] argumentArr)
     {
-        int num = int.Parse(argumentArr[0]);
+        int iNowViewNo = int.Parse(argumentArr[0]);
         string bgmFlg = argumentArr[1];
         this.goTextTap.SetActive(true);
         if (bgmFlg == "HeartDoor")
@@ -589,14 +589,14 @@ public class View1 : ViewObj1
     }
 
     /// <summary>
-    /// num is the zoom position. 0 is used for an internal redraw after an item is taken, and in
+    /// itemNo is the zoom position. 0 is used for an internal redraw after an item is taken, and in
     /// that case no zoom sound plays.
     /// </summary>
     private void zoomStartClick(string[] argumentArr)
     {
-        int num = int.Parse(argumentArr[0]);
+        int itemNo = int.Parse(argumentArr[0]);
         string instantItemPrf = argumentArr[1];
-        if (num != 0)
+        if (itemNo != 0)
         {
             this.audio.PlayOneShot(this.bgmZoom);
         }
@@ -604,7 +604,7 @@ public class View1 : ViewObj1
         // hidden and destroyed before the chosen one is built.
         this.commentCler();
         this.zmObjAllNoneActive();
-        base.baseZoomStartClick(instantItemPrf, num);
+        base.baseZoomStartClick(instantItemPrf, itemNo);
         switch (instantItemPrf)
         {
             case "Table":
@@ -1276,9 +1276,9 @@ public class View1 : ViewObj1
     private void zoomDoubleStartClick(string[] argumentArr)
     {
         this.audio.PlayOneShot(this.bgmZoom);
-        int num = int.Parse(argumentArr[0]);
+        int itemNo = int.Parse(argumentArr[0]);
         string instantItemPrf = argumentArr[1];
-        base.baseZoomStartClick(instantItemPrf, num);
+        base.baseZoomStartClick(instantItemPrf, itemNo);
         switch (instantItemPrf)
         {
             case "GalleryQueen":
@@ -1649,20 +1649,20 @@ public class View1 : ViewObj1
     {
         this.charTextReset();
         base.baseZoomEndItemGet();
-        int num;
+        int itemNo;
         // The gallery card uses position 0 and the card sound and is not added to the inventory.
         // Every other item takes the next free slot from itemGetNo.
         if (itemType == "GalleryQueen")
         {
-            num = 0;
+            itemNo = 0;
             this.audio.PlayOneShot(this.bgmCard);
         }
         else
         {
-            num = this.itemGetNo();
+            itemNo = this.itemGetNo();
             this.audio.PlayOneShot(this.bgmItemGet);
         }
-        base.baseItemGet(num, itemType);
+        base.baseItemGet(itemNo, itemType);
         switch (itemType)
         {
             case "GalleryQueen":
@@ -1681,7 +1681,7 @@ public class View1 : ViewObj1
                 // For most items the inventory slot and the saved state are written before the
                 // zoom is redrawn. zoomStartClick reads these values, so this order makes the
                 // taken item disappear from the scene.
-                base.setPPItemIcon(num, itemType);
+                base.setPPItemIcon(itemNo, itemType);
                 PlayerPrefs.SetInt("iGimmickNo1", 1);
                 this.zoomStartClick(new string[]
                 {
@@ -1691,13 +1691,13 @@ public class View1 : ViewObj1
                 this.goIconKeyBlue = Instantiate(Resources.Load("Prefabs/ItemIcon/IconKeyBlue")) as GameObject;
                 this.goIconKeyBlue.transform.parent = this.ParrentItemIconObj.transform;
                 this.gbmIconKeyBlue = this.goIconKeyBlue.GetComponent<GameButtonManager>();
-                base.itemIconPosition(this.goIconKeyBlue, num);
-                base.itemIconGbmChange(this.gbmIconKeyBlue, num, itemType, "itemChoiceOn");
+                base.itemIconPosition(this.goIconKeyBlue, itemNo);
+                base.itemIconGbmChange(this.gbmIconKeyBlue, itemNo, itemType, "itemChoiceOn");
                 this.goZmKeyBlueOnTable.SetActive(false);
                 this.goKeyBlue.SetActive(false);
                 break;
             case "Driver":
-                base.setPPItemIcon(num, itemType);
+                base.setPPItemIcon(itemNo, itemType);
                 PlayerPrefs.SetInt("iGimmickNo3", 1);
                 this.zoomStartClick(new string[]
                 {
@@ -1709,12 +1709,12 @@ public class View1 : ViewObj1
                 this.goIconDriver = Instantiate(Resources.Load("Prefabs/ItemIcon/IconDriver")) as GameObject;
                 this.goIconDriver.transform.parent = this.ParrentItemIconObj.transform;
                 this.gbmIconDriver = this.goIconDriver.GetComponent<GameButtonManager>();
-                base.itemIconPosition(this.goIconDriver, num);
-                base.itemIconGbmChange(this.gbmIconDriver, num, itemType, "itemChoiceOn");
+                base.itemIconPosition(this.goIconDriver, itemNo);
+                base.itemIconGbmChange(this.gbmIconDriver, itemNo, itemType, "itemChoiceOn");
                 this.goZmDriverInBlueOpen.SetActive(false);
                 break;
             case "Hammer":
-                base.setPPItemIcon(num, itemType);
+                base.setPPItemIcon(itemNo, itemType);
                 PlayerPrefs.SetInt("iGimmickNo37", 1);
                 this.zoomStartClick(new string[]
                 {
@@ -1726,12 +1726,12 @@ public class View1 : ViewObj1
                 this.goIconHammer = Instantiate(Resources.Load("Prefabs/ItemIcon/IconHammer")) as GameObject;
                 this.goIconHammer.transform.parent = this.ParrentItemIconObj.transform;
                 this.gbmIconHammer = this.goIconHammer.GetComponent<GameButtonManager>();
-                base.itemIconPosition(this.goIconHammer, num);
-                base.itemIconGbmChange(this.gbmIconHammer, num, itemType, "itemChoiceOn");
+                base.itemIconPosition(this.goIconHammer, itemNo);
+                base.itemIconGbmChange(this.gbmIconHammer, itemNo, itemType, "itemChoiceOn");
                 this.goZmHammerInYellowOpen.SetActive(false);
                 break;
             case "Bin2":
-                base.setPPItemIcon(num, itemType);
+                base.setPPItemIcon(itemNo, itemType);
                 PlayerPrefs.SetInt("iGimmickNo42", 1);
                 this.zoomStartClick(new string[]
                 {
@@ -1741,12 +1741,12 @@ public class View1 : ViewObj1
                 this.goIconBin2 = Instantiate(Resources.Load("Prefabs/ItemIcon/Iconbin2Close")) as GameObject;
                 this.goIconBin2.transform.parent = this.ParrentItemIconObj.transform;
                 this.gbmIconBin2 = this.goIconBin2.GetComponent<GameButtonManager>();
-                base.itemIconPosition(this.goIconBin2, num);
-                base.itemIconGbmChange(this.gbmIconBin2, num, itemType, "itemChoiceOn");
+                base.itemIconPosition(this.goIconBin2, itemNo);
+                base.itemIconGbmChange(this.gbmIconBin2, itemNo, itemType, "itemChoiceOn");
                 this.goBin4.SetActive(false);
                 break;
             case "ClothBar":
-                base.setPPItemIcon(num, itemType);
+                base.setPPItemIcon(itemNo, itemType);
                 PlayerPrefs.SetInt("iGimmickNo6", 1);
                 if (this.bRightCartainTouchFlg == true)
                 {
@@ -1767,18 +1767,18 @@ public class View1 : ViewObj1
                 this.goIconClothBar = Instantiate(Resources.Load("Prefabs/ItemIcon/Iconclothbar")) as GameObject;
                 this.goIconClothBar.transform.parent = this.ParrentItemIconObj.transform;
                 this.gbmIconClothBar = this.goIconClothBar.GetComponent<GameButtonManager>();
-                base.itemIconPosition(this.goIconClothBar, num);
-                base.itemIconGbmChange(this.gbmIconClothBar, num, itemType, "itemChoiceOn");
+                base.itemIconPosition(this.goIconClothBar, itemNo);
+                base.itemIconGbmChange(this.gbmIconClothBar, itemNo, itemType, "itemChoiceOn");
                 this.goZmRightCartainInZm.SetActive(false);
                 this.goZmLeftCartainInZm.SetActive(false);
                 this.bRightCartainTouchFlg = false;
                 this.bLeftCartainTouchFlg = false;
                 // The icon is placed twice, before and after the curtain zoom is redrawn. Dropping
                 // either call changes when the icon is positioned.
-                base.itemIconPosition(this.goIconClothBar, num);
+                base.itemIconPosition(this.goIconClothBar, itemNo);
                 break;
             case "Bar":
-                base.setPPItemIcon(num, itemType);
+                base.setPPItemIcon(itemNo, itemType);
                 PlayerPrefs.SetInt("iGimmickNo7", 1);
                 this.zoomStartClick(new string[]
                 {
@@ -1788,17 +1788,15 @@ public class View1 : ViewObj1
                 this.goIconBar = Instantiate(Resources.Load("Prefabs/ItemIcon/Iconbar")) as GameObject;
                 this.goIconBar.transform.parent = this.ParrentItemIconObj.transform;
                 this.gbmIconBar = this.goIconBar.GetComponent<GameButtonManager>();
-                base.itemIconPosition(this.goIconBar, num);
-                base.itemIconGbmChange(this.gbmIconBar, num, itemType, "itemChoiceOn");
+                base.itemIconPosition(this.goIconBar, itemNo);
+                base.itemIconGbmChange(this.gbmIconBar, itemNo, itemType, "itemChoiceOn");
                 // Taking the bar turns the cloth bar icon into plain cloth, and it hides the bar
                 // inside the cloth bar zoom. goIconClothBar and goZmItemClothBar must exist, so
                 // the cloth bar has to be taken first.
-                GameObject gameObject = this.goIconClothBar.transform.FindChild("Img").gameObject;
-                gameObject.GetComponent<UISprite>().spriteName = "itemIcon_cloth";
+                this.goIconClothBar.transform.FindChild("Img").GetComponent<UISprite>().spriteName = "itemIcon_cloth";
                 this.goZmItemBar.SetActive(false);
-                GameObject gameObject2 = this.goZmItemClothBar.transform.FindChild("Item_ZmBar").gameObject;
-                gameObject2.SetActive(false);
-                base.itemIconPosition(this.goIconBar, num);
+                this.goZmItemClothBar.transform.FindChild("Item_ZmBar").gameObject.SetActive(false);
+                base.itemIconPosition(this.goIconBar, itemNo);
                 this.gbmFooterZmOutBtn.functionName = "zoomEndClick";
                 this.gbmFooterZmOutBtn.intArgument = this.gbmIconClothBar.intArgument;
                 this.gbmFooterZmOutBtn.strArgument = "ClothBar";
@@ -1808,7 +1806,7 @@ public class View1 : ViewObj1
                 // slot is given out.
                 this.costItemIcon(this.goIconBar, this.gbmIconBar);
                 PlayerPrefs.SetInt("iGimmickNo7", 2);
-                base.setPPItemIcon(num, itemType);
+                base.setPPItemIcon(itemNo, itemType);
                 PlayerPrefs.SetInt("iGimmickNo8", 1);
                 this.zoomStartClick(new string[]
                 {
@@ -1818,14 +1816,14 @@ public class View1 : ViewObj1
                 this.goIconBoxClose = Instantiate(Resources.Load("Prefabs/ItemIcon/IconBoxClose")) as GameObject;
                 this.goIconBoxClose.transform.parent = this.ParrentItemIconObj.transform;
                 this.gbmIconBoxClose = this.goIconBoxClose.GetComponent<GameButtonManager>();
-                base.itemIconPosition(this.goIconBoxClose, num);
-                base.itemIconGbmChange(this.gbmIconBoxClose, num, itemType, "itemChoiceOn");
+                base.itemIconPosition(this.goIconBoxClose, itemNo);
+                base.itemIconGbmChange(this.gbmIconBoxClose, itemNo, itemType, "itemChoiceOn");
                 this.goZmBoxOnShelf.SetActive(false);
                 this.goBoxClose.SetActive(false);
                 this.gbmFooterZmOutBtn.functionName = "zoomEndClick";
                 break;
             case "KeyRabbit":
-                base.setPPItemIcon(num, itemType);
+                base.setPPItemIcon(itemNo, itemType);
                 PlayerPrefs.SetInt("iGimmickNo10", 1);
                 // Taking the rabbit key spends the box, with iGimmickNo8 at 2. The zoom is not
                 // redrawn here because zoomDoubleEndClick redraws it when the player leaves.
@@ -1834,13 +1832,13 @@ public class View1 : ViewObj1
                 this.goIconKeyRabbit = Instantiate(Resources.Load("Prefabs/ItemIcon/IconKeyRabbit")) as GameObject;
                 this.goIconKeyRabbit.transform.parent = this.ParrentItemIconObj.transform;
                 this.gbmIconKeyRabbit = this.goIconKeyRabbit.GetComponent<GameButtonManager>();
-                base.itemIconPosition(this.goIconKeyRabbit, num);
-                base.itemIconGbmChange(this.gbmIconKeyRabbit, num, itemType, "itemChoiceOn");
+                base.itemIconPosition(this.goIconKeyRabbit, itemNo);
+                base.itemIconGbmChange(this.gbmIconKeyRabbit, itemNo, itemType, "itemChoiceOn");
                 this.goZmItemKeyRabbit.SetActive(false);
                 this.goBoxClose.SetActive(false);
                 break;
             case "KeyAlice":
-                base.setPPItemIcon(num, itemType);
+                base.setPPItemIcon(itemNo, itemType);
                 this.zoomStartClick(new string[]
                 {
                     "0",
@@ -1853,8 +1851,8 @@ public class View1 : ViewObj1
                 this.goIconKeyAlice = Instantiate(Resources.Load("Prefabs/ItemIcon/IconKeyAlice")) as GameObject;
                 this.goIconKeyAlice.transform.parent = this.ParrentItemIconObj.transform;
                 this.gbmIconKeyAlice = this.goIconKeyAlice.GetComponent<GameButtonManager>();
-                base.itemIconPosition(this.goIconKeyAlice, num);
-                base.itemIconGbmChange(this.gbmIconKeyAlice, num, itemType, "itemChoiceOn");
+                base.itemIconPosition(this.goIconKeyAlice, itemNo);
+                base.itemIconGbmChange(this.gbmIconKeyAlice, itemNo, itemType, "itemChoiceOn");
                 this.goZmDish.GetComponent<BoxCollider>().enabled = true;
                 this.goZmKeyAliceOnTable.SetActive(false);
                 break;
@@ -1918,11 +1916,11 @@ public class View1 : ViewObj1
         // argumentArr[0] is the dial index 1 to 4 and argumentArr[1] is "up" or "down". Any other
         // index or direction changes nothing, but the button sound has already played. int.Parse
         // throws on text that is not a number.
-        int num = int.Parse(argumentArr[0]);
+        int iDialNo = int.Parse(argumentArr[0]);
         string upDown = argumentArr[1];
         if (upDown == "up")
         {
-            switch (num)
+            switch (iDialNo)
             {
                 case 1:
                     // Each dial wraps through 0..iLockPanelMaxNum. With a maximum of 9, "up" on 9
@@ -1983,7 +1981,7 @@ public class View1 : ViewObj1
         }
         else if (upDown == "down")
         {
-            switch (num)
+            switch (iDialNo)
             {
                 case 1:
                     if (this.iLockPanelInput1 <= 0)

@@ -1235,10 +1235,10 @@ public class View2 : ViewObj2
     }
     protected void inputDoorNumber(string[] argumentArr){
         audio.PlayOneShot(bgmSafeButton);
-        int iInputNoGetNum = int.Parse(argumentArr[0]);
-        string directinod = argumentArr[1];
-        if(directinod == "up"){
-            switch(iInputNoGetNum){
+        int iDialNo = int.Parse(argumentArr[0]);
+        string upDown = argumentArr[1];
+        if(upDown == "up"){
+            switch(iDialNo){
             case 1:
                 // Each dial steps up and wraps from iLockPanelMaxNum back to 0. Only "up" presses
                 // are handled; any other direction string does nothing.

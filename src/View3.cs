@@ -144,8 +144,8 @@ public class View3 : ViewObj3
     {
         audio.PlayOneShot(bgmZoom);
 
-        int number = int.Parse(argumentArr[0]);
-        String name = argumentArr[1];
+        int iNowViewNo = int.Parse(argumentArr[0]);
+        String textype = argumentArr[1];
 
         goTextTap.SetActive(true);
 
@@ -159,7 +159,7 @@ public class View3 : ViewObj3
         {
             bIsText = true;
 
-            switch (name)
+            switch (textype)
             {
                 case "Cat":
                     uisText.spriteName = "Chara_Text07";
@@ -222,14 +222,14 @@ public class View3 : ViewObj3
     {
         audio.PlayOneShot(bgmZoom);
 
-        int number = int.Parse(argumentArr[0]);
-        String name = argumentArr[1];
+        int itemNo = int.Parse(argumentArr[0]);
+        String zoomType = argumentArr[1];
 
         commentCler();
         zmObjAllNoneActive();
-        baseZoomStartClick(name, number);
+        baseZoomStartClick(zoomType, itemNo);
 
-        switch (name)
+        switch (zoomType)
         {
 
 
@@ -504,15 +504,15 @@ public class View3 : ViewObj3
     {
         audio.PlayOneShot(bgmCancel);
 
-        int number = int.Parse(argumentArr[0]);
-        String name = argumentArr[1];
+        int itemNo = int.Parse(argumentArr[0]);
+        String zoomType = argumentArr[1];
 
-        baseZoomEndClick(name, number);
+        baseZoomEndClick(zoomType, itemNo);
 
         zmObjAllNoneActive();
         commentCler();
 
-        chgItemChoiceBg(false, number);
+        chgItemChoiceBg(false, itemNo);
     }
 
     void itemGet(String itemType)
@@ -521,18 +521,18 @@ public class View3 : ViewObj3
 
         baseZoomEndItemGet();
 
-        int number;
+        int itemNo;
         // The king card uses slot 0 and its own sound. Other items take their number from
         // itemGetNo.
         if (itemType == "GalleryKing") {
-            number = 0;
+            itemNo = 0;
             audio.PlayOneShot(bgmCard);
         } else {
-            number = itemGetNo();
+            itemNo = itemGetNo();
             audio.PlayOneShot(bgmItemGet);
         }
 
-        baseItemGet(number, itemType);
+        baseItemGet(itemNo, itemType);
 
         switch (itemType)
         {

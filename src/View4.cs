@@ -314,7 +314,7 @@ public class View4 : ViewObj4 {
 	void comment(string[] argumentArr){
 		
 
-		int iTemp = int.Parse(argumentArr[0]);
+		int iNowViewNo = int.Parse(argumentArr[0]);
 		string strArg = argumentArr[1]; 
 
 
@@ -718,9 +718,9 @@ public class View4 : ViewObj4 {
 		
 		// "0" marks internal calls and plays no zoom sound. Any other value is treated as a player
 		// tap.
-		int iTemp = int.Parse(argumentArr[0]);
+		int itemNo = int.Parse(argumentArr[0]);
 		string strArg = argumentArr[1]; 
-		if (iTemp != 0) {
+		if (itemNo != 0) {
 			audio.PlayOneShot (bgmZoom);
 		}
 		
@@ -731,7 +731,7 @@ public class View4 : ViewObj4 {
 		// Hides every close-up before baseZoomStartClick opens the requested one.
 		zmObjAllNoneActive();
 		
-		baseZoomStartClick(strArg,iTemp);
+		baseZoomStartClick(strArg,itemNo);
 		
 		
 		
@@ -846,10 +846,10 @@ public class View4 : ViewObj4 {
 		
 		audio.PlayOneShot (bgmZoom);
 
-		int iTemp = int.Parse(argumentArr[0]);
+		int itemNo = int.Parse(argumentArr[0]);
 		string strArg = argumentArr[1]; 
 		
-		baseZoomStartClick(strArg,iTemp);
+		baseZoomStartClick(strArg,itemNo);
 		
 		
 		
@@ -955,16 +955,16 @@ public class View4 : ViewObj4 {
 		
 		audio.PlayOneShot (bgmCancel);
 		
-		int iTemp = int.Parse(argumentArr[0]);
+		int itemNo = int.Parse(argumentArr[0]);
 		string strArg = argumentArr[1]; 
 		
-		baseZoomEndClick(strArg,iTemp);
+		baseZoomEndClick(strArg,itemNo);
 		
 		
 		
 		zmObjAllNoneActive();
 		commentCler();
-		chgItemChoiceBg(false,iTemp);
+		chgItemChoiceBg(false,itemNo);
 		
 		if(strArg == "TeaPot"){
 			if (PlayerPrefs.GetInt("iGimmickNo34")  == 1) {
@@ -1162,7 +1162,7 @@ public class View4 : ViewObj4 {
 		
 		audio.PlayOneShot (bgmCancel);
 		
-		int iTemp = int.Parse(argumentArr[0]);
+		int itemNo = int.Parse(argumentArr[0]);
 		string strArg = argumentArr[1]; 
 		
 		
@@ -1220,15 +1220,15 @@ public class View4 : ViewObj4 {
 		
 		commentCler();
 		baseZoomEndItemGet();
-		int iTemp;
+		int itemNo;
 		if (itemType == "GalleryRabbit" || itemType == "GalleryCat" || itemType == "GalleryMadHatter") {
-			iTemp = 0;
+			itemNo = 0;
 			audio.PlayOneShot(bgmCard);
 		} else {
-			iTemp = itemGetNo();
+			itemNo = itemGetNo();
 			audio.PlayOneShot(bgmItemGet);
 		}
-		baseItemGet(iTemp,itemType);
+		baseItemGet(itemNo,itemType);
 
 		
 		
@@ -1256,7 +1256,7 @@ public class View4 : ViewObj4 {
 		
 		if (itemType == "Driver") {
 			PlayerPrefs.SetInt("iGimmickNo3",1);
-			setPPItemIcon(iTemp,itemType);
+			setPPItemIcon(itemNo,itemType);
 			// Picking up the driver reopens the gate-switch close-up. "0" keeps it silent.
 			zoomStartClick(new string[]{"0","GateSwitch"});
 			
@@ -1264,24 +1264,24 @@ public class View4 : ViewObj4 {
 			goIconDriver.transform.parent = ParrentItemIconObj.transform;
 			gbmIconDriver = goIconDriver.GetComponent<GameButtonManager>();
 			
-			itemIconPosition(goIconDriver,iTemp);
+			itemIconPosition(goIconDriver,itemNo);
 			
-			itemIconGbmChange(gbmIconDriver,iTemp,itemType,"itemChoiceOn");
+			itemIconGbmChange(gbmIconDriver,itemNo,itemType,"itemChoiceOn");
 			
 			goZmWallSwitchDriverDownDriver.SetActive(false);
 		}
 		
 		if (itemType == "Bin") {
 			PlayerPrefs.SetInt("iGimmickNo33",1);
-			setPPItemIcon(iTemp,itemType);
+			setPPItemIcon(itemNo,itemType);
 			
 			goIconBin = Instantiate(Resources.Load("Prefabs/ItemIcon/Iconbin")) as GameObject;
 			goIconBin.transform.parent = ParrentItemIconObj.transform;
 			gbmIconBin = goIconBin.GetComponent<GameButtonManager>();
 			
-			itemIconPosition(goIconBin,iTemp);
+			itemIconPosition(goIconBin,itemNo);
 			
-			itemIconGbmChange(gbmIconBin,iTemp,itemType,"itemChoiceOn");
+			itemIconGbmChange(gbmIconBin,itemNo,itemType,"itemChoiceOn");
 			
 			Destroy(goZmItemBin);
 			goBottle.SetActive(false);
@@ -1289,30 +1289,30 @@ public class View4 : ViewObj4 {
 		
 		if (itemType == "KeyYellow") {
 			PlayerPrefs.SetInt("iGimmickNo36",1);
-			setPPItemIcon(iTemp,itemType);
+			setPPItemIcon(itemNo,itemType);
 			
 			goIconKeyYellow = Instantiate(Resources.Load("Prefabs/ItemIcon/IconKeyYellow")) as GameObject;
 			goIconKeyYellow.transform.parent = ParrentItemIconObj.transform;
 			gbmIconKeyYellow = goIconKeyYellow.GetComponent<GameButtonManager>();
 			
-			itemIconPosition(goIconKeyYellow,iTemp);
+			itemIconPosition(goIconKeyYellow,itemNo);
 			
-			itemIconGbmChange(gbmIconKeyYellow,iTemp,itemType,"itemChoiceOn");
+			itemIconGbmChange(gbmIconKeyYellow,itemNo,itemType,"itemChoiceOn");
 			
 			Destroy(goZmItemKeyYellow);
 			goZmItemKeyYellowInBlueBox.SetActive(false);
 		}
 		if (itemType == "KeyTeacup") {
 			PlayerPrefs.SetInt("iGimmickNo48",1);
-			setPPItemIcon(iTemp,itemType);
+			setPPItemIcon(itemNo,itemType);
 			
 			goIconKeyTeacup = Instantiate(Resources.Load("Prefabs/ItemIcon/IconKeyTeacup")) as GameObject;
 			goIconKeyTeacup.transform.parent = ParrentItemIconObj.transform;
 			gbmIconKeyTeacup = goIconKeyTeacup.GetComponent<GameButtonManager>();
 			
-			itemIconPosition(goIconKeyTeacup,iTemp);
+			itemIconPosition(goIconKeyTeacup,itemNo);
 			
-			itemIconGbmChange(gbmIconKeyTeacup,iTemp,itemType,"itemChoiceOn");
+			itemIconGbmChange(gbmIconKeyTeacup,itemNo,itemType,"itemChoiceOn");
 			
 			Destroy(goZmItemKeyTeacup);
 			
@@ -1320,7 +1320,7 @@ public class View4 : ViewObj4 {
 			StartCoroutine(waitForRabbitTalk());
 		}
 		if (itemType == "StepLadder") {
-			setPPItemIcon(iTemp,itemType);
+			setPPItemIcon(itemNo,itemType);
 			goIconStepLadder = Instantiate(Resources.Load("Prefabs/ItemIcon/IconStepLadder")) as GameObject;
 			goIconStepLadder.transform.parent = ParrentItemIconObj.transform;
 			gbmIconStepLadder = goIconStepLadder.GetComponent<GameButtonManager>();
@@ -1346,9 +1346,9 @@ public class View4 : ViewObj4 {
 				goIconStepLadderSprite.GetComponent<UISprite>().spriteName = "itemIcon_stepladder";
 			}
 			
-			itemIconPosition(goIconStepLadder,iTemp);
+			itemIconPosition(goIconStepLadder,itemNo);
 			
-			itemIconGbmChange(gbmIconStepLadder,iTemp,itemType,"itemChoiceOn");
+			itemIconGbmChange(gbmIconStepLadder,itemNo,itemType,"itemChoiceOn");
 			
 			goLadder.SetActive(false);
 			goLadderOnWall.SetActive(false);
@@ -1361,16 +1361,15 @@ public class View4 : ViewObj4 {
 				PlayerPrefs.SetInt("iGimmickNo45",3);
 				PlayerPrefs.SetInt("iGimmickNo47",2);
 				
-				setPPItemIcon(iTemp,itemType);
+				setPPItemIcon(itemNo,itemType);
 				goIconKeyRose = Instantiate(Resources.Load("Prefabs/ItemIcon/IconKeyRose")) as GameObject;
 				goIconKeyRose.transform.parent = ParrentItemIconObj.transform;
 				gbmIconKeyRose = goIconKeyRose.GetComponent<GameButtonManager>();
-				GameObject goIconKeyRoseSprite = goIconKeyRose.transform.FindChild("Img").gameObject;
-				goIconKeyRoseSprite.GetComponent<UISprite>().spriteName = "itemIcon_KeyRose";
+				goIconKeyRose.transform.FindChild("Img").GetComponent<UISprite>().spriteName = "itemIcon_KeyRose";
 				
-				itemIconPosition(goIconKeyRose,iTemp);
+				itemIconPosition(goIconKeyRose,itemNo);
 				
-				itemIconGbmChange(gbmIconKeyRose,iTemp,itemType,"itemChoiceOn");
+				itemIconGbmChange(gbmIconKeyRose,itemNo,itemType,"itemChoiceOn");
 				
 				Destroy(goZmItemKeyRose);
 				goZmItemKeyGrayRoseInBarrela.SetActive(false);
@@ -1429,10 +1428,10 @@ public class View4 : ViewObj4 {
 	/// </summary>
 	protected void inputBlueBoxNumber(string[] argumentArr){
 		audio.PlayOneShot(bgmSafeButton);
-		int iTemp = int.Parse(argumentArr[0]);
-		string strArg = argumentArr[1]; 
-		if (strArg == "up") {
-			switch (iTemp) {
+		int iDialNo = int.Parse(argumentArr[0]);
+		string upDown = argumentArr[1]; 
+		if (upDown == "up") {
+			switch (iDialNo) {
 			case 1:
 				if (iLockPanelInput1>=iLockPanelMaxNum) {
 					iLockPanelInput1 = 0;

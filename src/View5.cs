@@ -260,15 +260,15 @@ public class View5 : ViewObj5
 	//コメントボタンクリック
 	private void comment( string[] argumentArr )
 	{ 
-		int intArgumentBtnNoZm = int.Parse( argumentArr[0] );
-		string argument2 = argumentArr[1];
+		int iNowViewNo = int.Parse( argumentArr[0] );
+		string textype = argumentArr[1];
 		
 		//効果音
-		if (argument2 == "TrumpCry")
+		if (textype == "TrumpCry")
 		{
 			audio.PlayOneShot( bgmZoom );
 		}
-		else if (argument2 == "CloseGate")
+		else if (textype == "CloseGate")
 		{
 			audio.PlayOneShot( bgmDoorClose2 );
 		}
@@ -288,7 +288,7 @@ public class View5 : ViewObj5
 		{
 			bIsText = true;
 			
-			switch( argument2 )
+			switch( textype )
 			{
 				case "TrumpCry":
 					goTrumpCry.SetActive( true );
@@ -655,11 +655,11 @@ public class View5 : ViewObj5
 	//ズームスタートボタンクリック
 	private void zoomStartClick( string[] argumentArr )
 	{ 
-		int intArgumentBtnNoZm = int.Parse( argumentArr[0] );
-		string argument2 = argumentArr[1];
+		int itemNo = int.Parse( argumentArr[0] );
+		string zoomType = argumentArr[1];
 		
 		//ズーム効果音
-		if ( intArgumentBtnNoZm != 0)
+		if ( itemNo != 0)
 		{
 			audio.PlayOneShot( bgmZoom );
 		}
@@ -670,9 +670,9 @@ public class View5 : ViewObj5
 		this.zmObjAllNoneActive();
 
 		//共通のアイテムズームスタート関数
-		this.baseZoomStartClick( argument2, intArgumentBtnNoZm );
+		this.baseZoomStartClick( zoomType, itemNo );
 		
-		switch( argument2 )
+		switch( zoomType )
 		{	
 			case "PenkiGround":
 				goZmPenkiGround.SetActive( true );
@@ -723,13 +723,13 @@ public class View5 : ViewObj5
 		//ズーム効果音
 		audio.PlayOneShot( bgmZoom );
 
-		int intArgumentBtnNoZm = int.Parse( argumentArr[0] );
-		string argument2 = argumentArr[1];		
+		int itemNo = int.Parse( argumentArr[0] );
+		string zoomType = argumentArr[1];		
 	
 		//共通のアイテムズームスタート関数
-		this.baseZoomStartClick( argument2, intArgumentBtnNoZm );
+		this.baseZoomStartClick( zoomType, itemNo );
 
-		switch( argument2 )
+		switch( zoomType )
 		{
 			//ギャラリートランプ
 			case "GalleryTrump":
@@ -789,14 +789,14 @@ public class View5 : ViewObj5
 		//ズーム効果音
 		audio.PlayOneShot( bgmCancel );
 
-		int intArgumentBtnNoZm = int.Parse( argumentArr[0] );
-		string argument2 = argumentArr[1];
+		int itemNo = int.Parse( argumentArr[0] );
+		string zoomType = argumentArr[1];
 		
 		//アイテム用背景を変更
-		chgItemChoiceBg( false, intArgumentBtnNoZm );
+		chgItemChoiceBg( false, itemNo );
 		
 		//共通のアイテムズームエンド関数
-		this.baseZoomEndClick( argument2, intArgumentBtnNoZm );
+		this.baseZoomEndClick( zoomType, itemNo );
 		
 		//全ズーム上位パネルの非アクティブ
 		this.zmObjAllNoneActive();
@@ -813,10 +813,10 @@ public class View5 : ViewObj5
 		audio.PlayOneShot( bgmCancel );
 
 		
-		int intArgumentBtnNoZm = int.Parse( argumentArr[0] );
-		string argument2 = argumentArr[1];
+		int itemNo = int.Parse( argumentArr[0] );
+		string zoomType = argumentArr[1];
 
-		switch( argument2 )
+		switch( zoomType )
 		{
 			//ギャラリートランプ
 			case "GalleryTrump":
@@ -837,7 +837,7 @@ public class View5 : ViewObj5
 				gbmFooterZmOutBtn.functionName = "zoomEndClick";
 				// The zoom-out button is given the first zoom's arguments so the next tap closes
 				// that zoom.
-				gbmFooterZmOutBtn.intArgument = intArgumentBtnNoZm;
+				gbmFooterZmOutBtn.intArgument = itemNo;
 		    	gbmFooterZmOutBtn.strArgument = "PenkiGround";
 				break;
 				
@@ -849,7 +849,7 @@ public class View5 : ViewObj5
 				charTextReset();
 
 				gbmFooterZmOutBtn.functionName = "zoomEndClick";
-				gbmFooterZmOutBtn.intArgument = intArgumentBtnNoZm;
+				gbmFooterZmOutBtn.intArgument = itemNo;
 		    	gbmFooterZmOutBtn.strArgument = "WhiteRose";
 				
 				break;

@@ -219,7 +219,7 @@ public class View6 : ViewObj6 {
 	/// <param name="argumentArr">[0]: 数値, [1]: 喋ってる奴の名前</param>
 	void comment(string[] argumentArr)
 	{
-		int intNum = int.Parse(argumentArr[0]);
+		int iNowViewNo = int.Parse(argumentArr[0]);
 		string strName = argumentArr[1];
 
 		// 音声
@@ -476,15 +476,15 @@ public class View6 : ViewObj6 {
 	/// <summary>
 	/// ズームビューとゾーム用のオブジェクトをアクティブにする
 	/// </summary>
-	/// <param name="iNum">Int.ToString()</param>
+	/// <param name="itemNo">Int.ToString()</param>
 	/// <param name="zmInStirng">ビューの名前：GalleryCoat</param>
 	void zoomStartClick(string[] argumentArr)
 	{
-		int iNum = int.Parse( argumentArr[0] );
+		int itemNo = int.Parse( argumentArr[0] );
 		string zmInString = argumentArr[1];
 
 		//音なし
-		if (iNum != 0) {
+		if (itemNo != 0) {
 			audio.PlayOneShot( bgmZoom );
 		}
 
@@ -495,7 +495,7 @@ public class View6 : ViewObj6 {
 		zmObjAllNoneActive();
 
 		//共通処理
-		baseZoomStartClick(zmInString, iNum);
+		baseZoomStartClick(zmInString, itemNo);
 
 		//ズームビューの判定
 		switch (zmInString) {
@@ -551,11 +551,11 @@ public class View6 : ViewObj6 {
 	{
 		// BGM 拡大
 		audio.PlayOneShot( bgmZoom );
-		int iNum = int.Parse( argumentArr[0] );
+		int itemNo = int.Parse( argumentArr[0] );
 		string zmInString = argumentArr[1];
 
 		//共通処理
-		baseZoomStartClick(zmInString, iNum);
+		baseZoomStartClick(zmInString, itemNo);
 	}
 	#endregion
 	#endregion
@@ -571,13 +571,13 @@ public class View6 : ViewObj6 {
 	{
 		audio.PlayOneShot( bgmCancel );
 
-		int iNum = int.Parse( argumentArr[0] );
+		int itemNo = int.Parse( argumentArr[0] );
 		string zmInString = argumentArr[1];
 
-		chgItemChoiceBg(false, iNum);
+		chgItemChoiceBg(false, itemNo);
 
 		//共通処理
-		baseZoomEndClick(zmInString, iNum);
+		baseZoomEndClick(zmInString, itemNo);
 
 		zmObjAllNoneActive();
 
@@ -609,7 +609,7 @@ public class View6 : ViewObj6 {
 		// BGM 閉じる
 		audio.PlayOneShot( bgmCancel );
 
-		int iNum = int.Parse( argumentArr[0] );
+		int itemNo = int.Parse( argumentArr[0] );
 		string zmInString = argumentArr[1];
 	}
 	#endregion
@@ -627,13 +627,13 @@ public class View6 : ViewObj6 {
 		//Zoom内のアイテムをした時に呼び出されるアイテム処理
 		baseZoomEndItemGet();
 
-		int intJumpViewNo = itemGetNo();
+		int itemNo = itemGetNo();
 
 		// SE
 		audio.PlayOneShot( bgmItemGet );
 
 		//共通処理
-		baseItemGet(intJumpViewNo, itemType);
+		baseItemGet(itemNo, itemType);
 
 	}
 	#endregion
@@ -994,11 +994,11 @@ public class View6 : ViewObj6 {
 
 		audio.PlayOneShot( bgmSafeButton );
 
-		int iennaNumber = int.Parse(argumentArr[0]);
-		string type = argumentArr[1];
+		int iDialNo = int.Parse(argumentArr[0]);
+		string upDown = argumentArr[1];
 
-		if (type == "up") {
-			switch (iennaNumber) {
+		if (upDown == "up") {
+			switch (iDialNo) {
 			case 1:
 				// Each panel counts 0 to iLockPanelMaxNum and then wraps to 0. The digit is used
 				// directly as the sprite suffix, so every value in that range needs a matching
